@@ -1,0 +1,402 @@
+using UnityEngine;
+using System.Collections.Generic;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using System.Collections;
+
+public class king:MonoBehaviour{
+		
+		public float width;
+		public float height;
+		public float scale1;
+		public float scale2;
+		public float scale3;
+		
+		public bool swingFlag = false;
+		public bool effectFlag1 = false;
+		public bool effectFlag2 = false;
+		
+		public void Awake(){
+			
+			width = transform.localScale.x;
+			height = transform.localScale.y;
+			
+			int x1 = 0;
+			transform.localPosition = new Vector3( (float)x1, transform.localPosition.y, transform.localPosition.z);
+			
+			float z1 = -9.1f;
+			transform.localPosition = new Vector3( transform.localPosition.x, transform.localPosition.y, (float)z1);
+			int scaleX1 = 0;
+			transform.localScale = new Vector3( (float)scaleX1, transform.localScale.y, transform.localScale.z);
+			int scaleY1 = 0;
+			transform.localScale = new Vector3(  transform.localScale.x, scaleY1, transform.localScale.z);
+			
+			StartCoroutine( Effect2() );
+		}
+		
+		public void Update(){
+			
+			gameMain script = (gameMain) GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+			if( script.gameScene != 22 ) Destroy(gameObject);
+		}
+		
+		
+		public IEnumerator Effect2(){
+			
+			effectFlag2 = true;
+			
+			int scale1 = -3;
+			Vector3 buff_0 = transform.localPosition;
+			Vector3 tmp_x1 = buff_0;
+			buff_0 = new Vector3( tmp_x1.x, (float)scale1, tmp_x1.z);
+			transform.localPosition = buff_0;
+			
+			int scale2 = 1;
+			Color buff_1 = ((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color;
+			Color tmp_x2 = buff_1;
+			buff_1 = new Color( tmp_x2.r, tmp_x2.g, tmp_x2.b, (float)scale2);
+			((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color = buff_1;
+			((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color = Color.white;
+			yield return new WaitForSeconds( 0.1f );
+			
+			float scale3 = width * 1.6f;
+			Vector3 buff_2 = transform.localScale;
+			Vector3 tmp_x3 = buff_2;
+			buff_2 = new Vector3( (float)scale3, tmp_x3.y, tmp_x3.z);
+			transform.localScale = buff_2;
+			scale3 = height * 1.6f;
+			Vector3 buff_3 = transform.localScale;
+			Vector3 tmp_y3 = buff_3;
+			buff_3 = new Vector3( tmp_y3.x, (float)scale3, tmp_y3.z);
+			transform.localScale = buff_3;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.7f;
+			Vector3 buff_4 = transform.localScale;
+			Vector3 tmp_x4 = buff_4;
+			buff_4 = new Vector3( (float)scale3, tmp_x4.y, tmp_x4.z);
+			transform.localScale = buff_4;
+			scale3 = height * 1.7f;
+			Vector3 buff_5 = transform.localScale;
+			Vector3 tmp_y4 = buff_5;
+			buff_5 = new Vector3( tmp_y4.x, (float)scale3, tmp_y4.z);
+			transform.localScale = buff_5;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_6 = transform.localScale;
+			Vector3 tmp_x5 = buff_6;
+			buff_6 = new Vector3( (float)scale3, tmp_x5.y, tmp_x5.z);
+			transform.localScale = buff_6;
+			scale3 = height * 1.6f;
+			Vector3 buff_7 = transform.localScale;
+			Vector3 tmp_y5 = buff_7;
+			buff_7 = new Vector3( tmp_y5.x, (float)scale3, tmp_y5.z);
+			transform.localScale = buff_7;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.5f;
+			Vector3 buff_8 = transform.localScale;
+			Vector3 tmp_x6 = buff_8;
+			buff_8 = new Vector3( (float)scale3, tmp_x6.y, tmp_x6.z);
+			transform.localScale = buff_8;
+			scale3 = height * 1.5f;
+			Vector3 buff_9 = transform.localScale;
+			Vector3 tmp_y6 = buff_9;
+			buff_9 = new Vector3( tmp_y6.x, (float)scale3, tmp_y6.z);
+			transform.localScale = buff_9;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_10 = transform.localScale;
+			Vector3 tmp_x7 = buff_10;
+			buff_10 = new Vector3( (float)scale3, tmp_x7.y, tmp_x7.z);
+			transform.localScale = buff_10;
+			scale3 = height * 1.6f;
+			Vector3 buff_11 = transform.localScale;
+			Vector3 tmp_y7 = buff_11;
+			buff_11 = new Vector3( tmp_y7.x, (float)scale3, tmp_y7.z);
+			transform.localScale = buff_11;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.7f;
+			Vector3 buff_12 = transform.localScale;
+			Vector3 tmp_x8 = buff_12;
+			buff_12 = new Vector3( (float)scale3, tmp_x8.y, tmp_x8.z);
+			transform.localScale = buff_12;
+			scale3 = height * 1.7f;
+			Vector3 buff_13 = transform.localScale;
+			Vector3 tmp_y8 = buff_13;
+			buff_13 = new Vector3( tmp_y8.x, (float)scale3, tmp_y8.z);
+			transform.localScale = buff_13;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_14 = transform.localScale;
+			Vector3 tmp_x9 = buff_14;
+			buff_14 = new Vector3( (float)scale3, tmp_x9.y, tmp_x9.z);
+			transform.localScale = buff_14;
+			scale3 = height * 1.6f;
+			Vector3 buff_15 = transform.localScale;
+			Vector3 tmp_y9 = buff_15;
+			buff_15 = new Vector3( tmp_y9.x, (float)scale3, tmp_y9.z);
+			transform.localScale = buff_15;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.5f;
+			Vector3 buff_16 = transform.localScale;
+			Vector3 tmp_x10 = buff_16;
+			buff_16 = new Vector3( (float)scale3, tmp_x10.y, tmp_x10.z);
+			transform.localScale = buff_16;
+			scale3 = height * 1.5f;
+			Vector3 buff_17 = transform.localScale;
+			Vector3 tmp_y10 = buff_17;
+			buff_17 = new Vector3( tmp_y10.x, (float)scale3, tmp_y10.z);
+			transform.localScale = buff_17;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_42 = transform.localScale;
+			Vector3 tmp_x23 = buff_42;
+			buff_42 = new Vector3( (float)scale3, tmp_x23.y, tmp_x23.z);
+			transform.localScale = buff_42;
+			scale3 = height * 1.6f;
+			Vector3 buff_43 = transform.localScale;
+			Vector3 tmp_y23 = buff_43;
+			buff_43 = new Vector3( tmp_y23.x, (float)scale3, tmp_y23.z);
+			transform.localScale = buff_43;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.7f;
+			Vector3 buff_44 = transform.localScale;
+			Vector3 tmp_x24 = buff_44;
+			buff_44 = new Vector3( (float)scale3, tmp_x24.y, tmp_x24.z);
+			transform.localScale = buff_44;
+			scale3 = height * 1.7f;
+			Vector3 buff_45 = transform.localScale;
+			Vector3 tmp_y24 = buff_45;
+			buff_45 = new Vector3( tmp_y24.x, (float)scale3, tmp_y24.z);
+			transform.localScale = buff_45;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_46 = transform.localScale;
+			Vector3 tmp_x25 = buff_46;
+			buff_46 = new Vector3( (float)scale3, tmp_x25.y, tmp_x25.z);
+			transform.localScale = buff_46;
+			scale3 = height * 1.6f;
+			Vector3 buff_47 = transform.localScale;
+			Vector3 tmp_y25 = buff_47;
+			buff_47 = new Vector3( tmp_y25.x, (float)scale3, tmp_y25.z);
+			transform.localScale = buff_47;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.5f;
+			Vector3 buff_48 = transform.localScale;
+			Vector3 tmp_x26 = buff_48;
+			buff_48 = new Vector3( (float)scale3, tmp_x26.y, tmp_x26.z);
+			transform.localScale = buff_48;
+			scale3 = height * 1.5f;
+			Vector3 buff_49 = transform.localScale;
+			Vector3 tmp_y26 = buff_49;
+			buff_49 = new Vector3( tmp_y26.x, (float)scale3, tmp_y26.z);
+			transform.localScale = buff_49;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_50 = transform.localScale;
+			Vector3 tmp_x27 = buff_50;
+			buff_50 = new Vector3( (float)scale3, tmp_x27.y, tmp_x27.z);
+			transform.localScale = buff_50;
+			scale3 = height * 1.6f;
+			Vector3 buff_51 = transform.localScale;
+			Vector3 tmp_y27 = buff_51;
+			buff_51 = new Vector3( tmp_y27.x, (float)scale3, tmp_y27.z);
+			transform.localScale = buff_51;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.7f;
+			Vector3 buff_52 = transform.localScale;
+			Vector3 tmp_x28 = buff_52;
+			buff_52 = new Vector3( (float)scale3, tmp_x28.y, tmp_x28.z);
+			transform.localScale = buff_52;
+			scale3 = height * 1.7f;
+			Vector3 buff_53 = transform.localScale;
+			Vector3 tmp_y28 = buff_53;
+			buff_53 = new Vector3( tmp_y28.x, (float)scale3, tmp_y28.z);
+			transform.localScale = buff_53;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.6f;
+			Vector3 buff_54 = transform.localScale;
+			Vector3 tmp_x29 = buff_54;
+			buff_54 = new Vector3( (float)scale3, tmp_x29.y, tmp_x29.z);
+			transform.localScale = buff_54;
+			scale3 = height * 1.6f;
+			Vector3 buff_55 = transform.localScale;
+			Vector3 tmp_y29 = buff_55;
+			buff_55 = new Vector3( tmp_y29.x, (float)scale3, tmp_y29.z);
+			transform.localScale = buff_55;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.5f;
+			Vector3 buff_56 = transform.localScale;
+			Vector3 tmp_x30 = buff_56;
+			buff_56 = new Vector3( (float)scale3, tmp_x30.y, tmp_x30.z);
+			transform.localScale = buff_56;
+			scale3 = height * 1.5f;
+			Vector3 buff_57 = transform.localScale;
+			Vector3 tmp_y30 = buff_57;
+			buff_57 = new Vector3( tmp_y30.x, (float)scale3, tmp_y30.z);
+			transform.localScale = buff_57;
+			yield return new WaitForSeconds( 1f );
+			
+			scale3 = width * 1.4f;
+			Vector3 buff_18 = transform.localScale;
+			Vector3 tmp_x11 = buff_18;
+			buff_18 = new Vector3( (float)scale3, tmp_x11.y, tmp_x11.z);
+			transform.localScale = buff_18;
+			scale3 = height * 1.4f;
+			Vector3 buff_19 = transform.localScale;
+			Vector3 tmp_y11 = buff_19;
+			buff_19 = new Vector3( tmp_y11.x, (float)scale3, tmp_y11.z);
+			transform.localScale = buff_19;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.3f;
+			Vector3 buff_20 = transform.localScale;
+			Vector3 tmp_x12 = buff_20;
+			buff_20 = new Vector3( (float)scale3, tmp_x12.y, tmp_x12.z);
+			transform.localScale = buff_20;
+			scale3 = height * 1.3f;
+			Vector3 buff_21 = transform.localScale;
+			Vector3 tmp_y12 = buff_21;
+			buff_21 = new Vector3( tmp_y12.x, (float)scale3, tmp_y12.z);
+			transform.localScale = buff_21;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.2f;
+			Vector3 buff_22 = transform.localScale;
+			Vector3 tmp_x13 = buff_22;
+			buff_22 = new Vector3( (float)scale3, tmp_x13.y, tmp_x13.z);
+			transform.localScale = buff_22;
+			scale3 = height * 1.2f;
+			Vector3 buff_23 = transform.localScale;
+			Vector3 tmp_y13 = buff_23;
+			buff_23 = new Vector3( tmp_y13.x, (float)scale3, tmp_y13.z);
+			transform.localScale = buff_23;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1.1f;
+			Vector3 buff_24 = transform.localScale;
+			Vector3 tmp_x14 = buff_24;
+			buff_24 = new Vector3( (float)scale3, tmp_x14.y, tmp_x14.z);
+			transform.localScale = buff_24;
+			scale3 = height * 1.1f;
+			Vector3 buff_25 = transform.localScale;
+			Vector3 tmp_y14 = buff_25;
+			buff_25 = new Vector3( tmp_y14.x, (float)scale3, tmp_y14.z);
+			transform.localScale = buff_25;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 1f;
+			Vector3 buff_26 = transform.localScale;
+			Vector3 tmp_x15 = buff_26;
+			buff_26 = new Vector3( (float)scale3, tmp_x15.y, tmp_x15.z);
+			transform.localScale = buff_26;
+			scale3 = height * 1f;
+			Vector3 buff_27 = transform.localScale;
+			Vector3 tmp_y15 = buff_27;
+			buff_27 = new Vector3( tmp_y15.x, (float)scale3, tmp_y15.z);
+			transform.localScale = buff_27;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.9f;
+			Vector3 buff_28 = transform.localScale;
+			Vector3 tmp_x16 = buff_28;
+			buff_28 = new Vector3( (float)scale3, tmp_x16.y, tmp_x16.z);
+			transform.localScale = buff_28;
+			scale3 = height * 0.9f;
+			Vector3 buff_29 = transform.localScale;
+			Vector3 tmp_y16 = buff_29;
+			buff_29 = new Vector3( tmp_y16.x, (float)scale3, tmp_y16.z);
+			transform.localScale = buff_29;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.8f;
+			Vector3 buff_30 = transform.localScale;
+			Vector3 tmp_x17 = buff_30;
+			buff_30 = new Vector3( (float)scale3, tmp_x17.y, tmp_x17.z);
+			transform.localScale = buff_30;
+			scale3 = height * 0.8f;
+			Vector3 buff_31 = transform.localScale;
+			Vector3 tmp_y17 = buff_31;
+			buff_31 = new Vector3( tmp_y17.x, (float)scale3, tmp_y17.z);
+			transform.localScale = buff_31;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.7f;
+			Vector3 buff_32 = transform.localScale;
+			Vector3 tmp_x18 = buff_32;
+			buff_32 = new Vector3( (float)scale3, tmp_x18.y, tmp_x18.z);
+			transform.localScale = buff_32;
+			scale3 = height * 0.7f;
+			Vector3 buff_33 = transform.localScale;
+			Vector3 tmp_y18 = buff_33;
+			buff_33 = new Vector3( tmp_y18.x, (float)scale3, tmp_y18.z);
+			transform.localScale = buff_33;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.6f;
+			Vector3 buff_34 = transform.localScale;
+			Vector3 tmp_x19 = buff_34;
+			buff_34 = new Vector3( (float)scale3, tmp_x19.y, tmp_x19.z);
+			transform.localScale = buff_34;
+			scale3 = height * 0.6f;
+			Vector3 buff_35 = transform.localScale;
+			Vector3 tmp_y19 = buff_35;
+			buff_35 = new Vector3( tmp_y19.x, (float)scale3, tmp_y19.z);
+			transform.localScale = buff_35;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.5f;
+			Vector3 buff_36 = transform.localScale;
+			Vector3 tmp_x20 = buff_36;
+			buff_36 = new Vector3( (float)scale3, tmp_x20.y, tmp_x20.z);
+			transform.localScale = buff_36;
+			scale3 = height * 0.5f;
+			Vector3 buff_37 = transform.localScale;
+			Vector3 tmp_y20 = buff_37;
+			buff_37 = new Vector3( tmp_y20.x, (float)scale3, tmp_y20.z);
+			transform.localScale = buff_37;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.4f;
+			Vector3 buff_38 = transform.localScale;
+			Vector3 tmp_x21 = buff_38;
+			buff_38 = new Vector3( (float)scale3, tmp_x21.y, tmp_x21.z);
+			transform.localScale = buff_38;
+			scale3 = height * 0.4f;
+			Vector3 buff_39 = transform.localScale;
+			Vector3 tmp_y21 = buff_39;
+			buff_39 = new Vector3( tmp_y21.x, (float)scale3, tmp_y21.z);
+			transform.localScale = buff_39;
+			yield return new WaitForSeconds( 0.1f );
+			
+			scale3 = width * 0.3f;
+			Vector3 buff_40 = transform.localScale;
+			Vector3 tmp_x22 = buff_40;
+			buff_40 = new Vector3( (float)scale3, tmp_x22.y, tmp_x22.z);
+			transform.localScale = buff_40;
+			scale3 = height * 0.3f;
+			Vector3 buff_41 = transform.localScale;
+			Vector3 tmp_y22 = buff_41;
+			buff_41 = new Vector3( tmp_y22.x, (float)scale3, tmp_y22.z);
+			transform.localScale = buff_41;
+			
+			effectFlag2 = false;
+			
+			yield break;
+		}
+		
+	}

@@ -1,0 +1,40 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[System.Serializable]
+public class chopCat : MonoBehaviour {
+	
+	public float chopPower;
+	public Vector2 p1Direction;
+
+	public virtual void Awake () {
+		Destroy(gameObject, 0.25f);
+		StartCoroutine (GetParameters());
+	}
+
+	public virtual void Update () {
+		GetComponent<Rigidbody2D>().AddForce(p1Direction*chopPower, ForceMode2D.Force);
+	}
+
+	public virtual IEnumerator GetParameters () {
+		yield return new WaitForSeconds (0.02f);
+		chopPower = 300;
+		GameObject p1 =GameObject.Find("ShadowP1");
+		Vector3 p1Vector = p1.transform.localPosition - transform.localPosition;
+		float p1Distance = p1Vector.magnitude;
+		p1Direction = p1Vector / p1Distance; 
+	}
+
+	public virtual IEnumerator OnCollisionEnter2D (Collision2D col) {
+		if(col.gameObject.tag == "Shadow1"){
+			yield return new WaitForSeconds (0.05f);
+			Destroy(gameObject);
+		}
+	}
+
+	public virtual void OnTriggerEnter2D (Collider2D col) {
+		if(col.tag == "Out")
+			Destroy(gameObject);
+	}
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+using System.Collections;
+
+
+[System.Serializable]
+public partial class changeButtonU : MonoBehaviour {
+
+
+	//状況
+	public int selfID;
+	public int equipmentID;
+	public int selfCost;
+	public int availableFlag;
+
+	//メインオブジェクト
+	public GameObject mainCamera;
+
+	// Use this for initialization
+	public virtual void Start () {
+	
+	}
+
+	public virtual void OnClickButton () {
+		AudioSource button = GetComponent<AudioSource>();
+		button.Play();
+
+		if (availableFlag == 1) {
+			StartCoroutine (ChangeFashion());
+		}else{
+			BuyConfirmation ();
+		}
+	}
+
+	public virtual void BuyConfirmation () {
+		var confirmation = (buyConfirmationBox)GameObject.Find("BuyConfirmationBox").GetComponent(typeof(buyConfirmationBox));
+		confirmation.buyFashionType = 1; //1:Body, 2:Head, 3:BG
+		confirmation.buyFashionID = selfID;
+		var gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		gameMain.BuyConfirmation ();
+	}
+
+
+	public virtual IEnumerator ChangeFashion () {
+		var gameMain = (gameMain)mainCamera.GetComponent (typeof(gameMain));
+		gameMain.FadeBlack ();
+		yield return new WaitForSeconds (0.2f);
+		gameMain.HiyokoFashionU = selfID;
+		gameMain.SaveDataFashion ();
+		var powerNumUnderU = (powerNumUnderU)GameObject.Find ("PowerNumUnderU").GetComponent(typeof(powerNumUnderU));
+		powerNumUnderU.CharaUpdate ();
+		var persisNumUnderU = (persisNumUnderU)GameObject.Find ("PersisNumUnderU").GetComponent(typeof(persisNumUnderU));
+		persisNumUnderU.CharaUpdate ();
+		gameMain.CharaUpdate1 ();
+		CharaUpdate ();
+	}
+
+}

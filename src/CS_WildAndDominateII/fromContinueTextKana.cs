@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class fromContinueTextKana : MonoBehaviour
+{
+	public string text1;
+	public string text2;
+	
+	public GameObject mainCamera;
+	
+	// Use this for initialization
+	virtual public void Start () {
+	}
+	
+	// Update is called once per frame
+	virtual public void Update () {
+		gameMain _gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		UnityEngine.UI.Text thisText = GetComponent("Text") as UnityEngine.UI.Text;
+		text1 = "さいちょうせん";
+		text2 = "つづ\u3000\u3000\u3000\u3000\u3000\u3000";
+		if(_gameMain.gameScene ==14) thisText.text = text1;
+		else if (_gameMain.gameScene == 16) thisText.text = text2;
+	}
+	
+	virtual public void Main () {
+	}
+}

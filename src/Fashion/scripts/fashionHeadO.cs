@@ -1,0 +1,45 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class fashionHeadO : MonoBehaviour {
+
+	public Sprite[] selfSprite;
+	public int selfID;
+
+	// Use this for initialization
+	public void Start () {
+		Initialize ();
+	}
+
+	public void Update () {
+	
+	}
+
+	public void Initialize () {
+		gameMain gameMainE = (gameMain)GameObject.Find ("Main Camera").GetComponent (typeof(gameMain));
+		selfID = gameMainE.HiyokoFashionO;
+
+		StartCoroutine (CharaUpdate ());
+		
+	}
+
+	public IEnumerator CharaUpdate () {
+		int opaque = 0;
+		Color tmp = ((Image)GetComponent (typeof(Image))).color;
+		tmp.a = opaque;
+		((Image)GetComponent (typeof(Image))).color = tmp;
+
+		selfSprite = Resources.LoadAll<Sprite> ("Sprites/HiyokoHeads2");
+		
+		((Image)GetComponent (typeof(Image))).sprite = selfSprite[selfID];
+
+		yield return new WaitForSeconds(0.02f);
+
+		int opaque2 = 1;
+		Color tmp2 = ((Image)GetComponent (typeof(Image))).color;
+		tmp2.a = opaque2;
+		((Image)GetComponent (typeof(Image))).color = tmp2;
+	
+	}
+}

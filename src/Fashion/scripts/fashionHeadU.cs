@@ -1,0 +1,63 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class fashionHeadU : MonoBehaviour {
+
+	public Sprite[] selfSprite;
+	public int selfID;
+
+	// Use this for initialization
+	public void Start () {
+		Initialize ();
+	}
+
+	public void Update () {
+	
+	}
+
+	public void Initialize () {
+		gameMain gameMainE = (gameMain)GameObject.Find ("Main Camera").GetComponent (typeof(gameMain));
+		selfID = gameMainE.HiyokoFashionU;
+
+		StartCoroutine (CharaUpdate ());
+		
+	}
+
+	public IEnumerator CharaUpdate () {
+		int opaque = 0;
+		Color tmp = ((Image)GetComponent (typeof(Image))).color;
+		tmp.a = opaque;
+		((Image)GetComponent (typeof(Image))).color = tmp;
+
+		selfSprite = Resources.LoadAll<Sprite> ("Sprites/HiyokoHeads1");
+
+		((Image)GetComponent (typeof(Image))).sprite = selfSprite[selfID];
+
+		yield return new WaitForSeconds(0.02f);
+
+		int opaque2 = 1;
+		Color tmp2 = ((Image)GetComponent (typeof(Image))).color;
+		tmp2.a = opaque2;
+		((Image)GetComponent (typeof(Image))).color = tmp2;
+
+		fashionNameU fashionNameUE = (fashionNameU)GameObject.Find ("FashionNameU").GetComponent (typeof(fashionNameU));
+		fashionNameUE.CharaUpdate ();
+
+		fashionAbilityU fashionAbilityUE = (fashionAbilityU)GameObject.Find ("FashionAbilityU").GetComponent (typeof(fashionAbilityU));
+		fashionAbilityUE.CharaUpdate ();
+
+		fashionPageU fashionPageUE = (fashionPageU)GameObject.Find ("FashionPageU").GetComponent (typeof(fashionPageU));
+		fashionPageUE.CharaUpdate ();
+
+		fashionCostU fashionCostUE = (fashionCostU)GameObject.Find ("FashionCostU").GetComponent (typeof(fashionCostU));
+		fashionCostUE.CharaUpdate ();
+
+		fashionDoscoinU fashionDoscoinUE = (fashionDoscoinU)GameObject.Find ("FashionDoscoinU").GetComponent (typeof(fashionDoscoinU));
+		fashionDoscoinUE.CharaUpdate ();
+
+		changeButtonU changeButtonUE = (changeButtonU)GameObject.Find ("ChangeButtonU").GetComponent (typeof(changeButtonU));
+		changeButtonUE.CharaUpdate ();
+	
+	}
+}

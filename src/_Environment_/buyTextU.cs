@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class buyTextU : MonoBehaviour {
+	public int selfID;
+	public float width;
+	public float height;
+	public GameObject mainCamera;
+	public GameObject fasBodyU;
+	public GameObject cngeButtonU;
+
+	void Start() {
+		width = transform.localScale.x;
+		height = transform.localScale.y;
+	}
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class mode1Button : MonoBehaviour
+{
+	public bool buttonFlag;
+	public mode1Button()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnClickButton()
+	{
+		AudioSource component = this.GetComponent<AudioSource>();
+		component.Play();
+		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		if (!this.buttonFlag)
+		{
+			gameMain.omakeFlag = false;
+			if (gameMain.firstStory == 0)
+			{
+				this.StartCoroutine_Auto(this.Opening());
+			}
+			else
+			{
+				this.StartCoroutine_Auto(this.ChangeScene());
+			}
+		}
+	}
+
+	public virtual IEnumerator Opening()
+	{
+		this.buttonFlag = true;
+		float num = 0f;
+		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		while (num <= gameMain.txFadeTime)
+		{
+			float num3 = num + Time.deltaTime;
+			num = num3;
+			float num4 = num3 / gameMain.txFadeTime;
+			Color color = this.GetComponent<UnityEngine.UI.Text>().color;
+			float num5;
+			color.a = num5 = num4;
+			Color color2;
+			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
+			yield return new WaitForSeconds(0.01f);
+		}
+		float num6 = 1f;
+		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
+		float num7;
+		color3.a = num7 = num6;
+		Color color4;
+		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		this.buttonFlag = false;
+	}
+
+	public virtual IEnumerator ChangeScene()
+	{
+		this.buttonFlag = true;
+		float num = 0f;
+		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		float num2 = gameMain.txFadeTime * 2;
+		while (num <= num2)
+		{
+			float num3 = num + Time.deltaTime;
+			num = num3;
+			float num4 = num3 / num2;
+			Color color = this.GetComponent<UnityEngine.UI.Text>().color;
+			float num5;
+			color.a = num5 = 1f - num4;
+			Color color2;
+			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
+			yield return new WaitForSeconds(0.01f);
+		}
+		float num6 = 0f;
+		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
+		float num7;
+		color3.a = num7 = num6;
+		Color color4;
+		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		this.buttonFlag = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

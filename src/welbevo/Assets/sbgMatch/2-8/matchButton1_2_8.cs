@@ -1,0 +1,110 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class selectMatchButton1 : MonoBehaviour
+{
+	public float speedIn = 0f;
+
+	public float speedOut = 0f;
+
+	public float x1 = 0f;
+
+	public float y1 = 0f;
+
+	public float y2 = 0f;
+
+	public float width = 0f;
+
+	public float height = 0f;
+
+	public bool swingFlag = false;
+
+	public bool buttonFlag = false;
+
+	public void Start()
+	{
+		x1 = 0;
+		y1 = -200;
+		y2 = -500;
+		speedIn = 1200;
+		speedOut = 1600;
+		width = base.transform.localScale.x;
+		height = base.transform.localScale.y;
+		float fTemp1 = x1;
+		Vector3 v3Temp1 = base.transform.localPosition;
+		v3Temp1.x = fTemp1;
+		base.transform.localPosition = v3Temp1;
+		float fTemp2 = y2;
+		Vector3 v3Temp2 = base.transform.localPosition;
+		v3Temp2.y = fTemp2;
+		base.transform.localPosition = v3Temp2;
+	}
+
+	public void OnClickButton()
+	{
+		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		audio.Play();
+		StartCoroutine(ChangeScene());
+	}
+
+	public IEnumerator Swing()
+	{
+		swingFlag = true;
+		float fTemp1 = width * 1.02f;
+		Vector3 v3Temp1 = transform.localScale;
+		v3Temp1.x = fTemp1;
+		transform.localScale = v3Temp1;
+		float fTemp2 = height * 0.98f;
+		Vector3 v3Temp2 = transform.localScale;
+		v3Temp2.y = fTemp2;
+		transform.localScale = v3Temp2;
+		yield return new WaitForSeconds(0.2f);
+		float fTemp3 = width * 1.04f;
+		Vector3 v3Temp3 = transform.localScale;
+		v3Temp3.x = fTemp3;
+		transform.localScale = v3Temp3;
+		float fTemp4 = height * 0.96f;
+		Vector3 v3Temp4 = transform.localScale;
+		v3Temp4.y = fTemp4;
+		transform.localScale = v3Temp4;
+		yield return new WaitForSeconds(0.2f);
+		float fTemp5 = width * 1.02f;
+		Vector3 v3Temp5 = transform.localScale;
+		v3Temp5.x = fTemp5;
+		transform.localScale = v3Temp5;
+		float fTemp6 = height * 0.98f;
+		Vector3 v3Temp6 = transform.localScale;
+		v3Temp6.y = fTemp6;
+		transform.localScale = v3Temp6;
+		yield return new WaitForSeconds(0.2f);
+		float fTemp7 = width * 1;
+		Vector3 v3Temp7 = transform.localScale;
+		v3Temp7.x = fTemp7;
+		transform.localScale = v3Temp7;
+		float fTemp8 = height * 1;
+		Vector3 v3Temp8 = transform.localScale;
+		v3Temp8.y = fTemp8;
+		transform.localScale = v3Temp8;
+		yield return new WaitForSeconds(0.2f);
+		swingFlag = false;
+	}
+
+	public IEnumerator ChangeScene()
+	{
+		bool flag = true;
+		while (flag)
+		{
+			gameMain mainCameraScript = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+			mainCameraScript.gameScene = 20;
+			yield return new WaitForSeconds(0.05f);
+			flag = false;
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class selectButtonRightO : MonoBehaviour
+{
+	public GameObject mainCamera;
+
+	public GameObject fasHeadO;
+
+	public GameObject fasBodyO;
+
+	public void Start()
+	{
+	}
+
+	public void OnClickButton()
+	{
+		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		audio.Play();
+		fashionHeadO fasHeadOControl = (fashionHeadO)fasHeadO.GetComponent(typeof(fashionHeadO));
+		fashionBodyO fasBodyOControl = (fashionBodyO)fasBodyO.GetComponent(typeof(fashionBodyO));
+		charaData charaDataControl = (charaData)mainCamera.GetComponent(typeof(charaData));
+		if (fasHeadOControl.selfID < charaDataControl.fashionAvailableO.Length - 1)
+		{
+			fasHeadOControl.selfID = fasHeadOControl.selfID + 1;
+			StartCoroutine(fasHeadOControl.CharaUpdate());
+			fasBodyOControl.selfID = fasBodyOControl.selfID + 1;
+			StartCoroutine(fasBodyOControl.CharaUpdate());
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

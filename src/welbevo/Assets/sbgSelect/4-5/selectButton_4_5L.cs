@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class selectButtonLeftU : MonoBehaviour
+{
+	public GameObject mainCamera;
+
+	public GameObject fasHeadU;
+
+	public GameObject fasBodyU;
+
+	public void Start()
+	{
+	}
+
+	public void OnClickButton()
+	{
+		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		audio.Play();
+		fashionHeadU fasHeadUControl = (fashionHeadU)fasHeadU.GetComponent(typeof(fashionHeadU));
+		fashionBodyU fasBodyUControl = (fashionBodyU)fasBodyU.GetComponent(typeof(fashionBodyU));
+		if (fasBodyUControl.selfID > 0)
+		{
+			fasHeadUControl.selfID = fasHeadUControl.selfID - 1;
+			StartCoroutine(fasHeadUControl.CharaUpdate());
+			fasBodyUControl.selfID = fasBodyUControl.selfID - 1;
+			StartCoroutine(fasBodyUControl.CharaUpdate());
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -28,8 +28,8 @@ public class mode3Button : MonoBehaviour {
     
     public virtual IEnumerator ChangeScene () {
 
-        gameMain main = ( (gameMain) GameObject.Find("camera").GetComponent(typeof(gameMain)) );
-        main.saveData();
+        gameMain main = ( (gameMain) GameObject.Find("Main Camera").GetComponent(typeof(gameMain)) );
+        main.StartCoroutine(main.ChangeFashion());
 
         yield break;
     }

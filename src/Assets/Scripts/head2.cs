@@ -79,13 +79,13 @@ using System;
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads1");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionU];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionU];
 
   }else if(charaHeadType == -1){
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads2");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionO];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionO];
 
   }else if(charaHeadType >= 1 && charaHeadType <= 16){
 
@@ -125,7 +125,7 @@ using System;
   headColor.a = 1;
   GetComponent<SpriteRenderer>().color = headColor;
 
-  if(gameMain.modeSelect == 2 && gameMain.gameScene == 4){
+  if(gme.modeSelect == 2 && gme.gameScene == 4){
 
    charaAvailable = cdt.charaAvailable[charaID2];
 

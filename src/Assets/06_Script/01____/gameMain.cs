@@ -59,6 +59,9 @@ public class gameMain : MonoBehaviour
 	public GameObject effeManager;
 	public GameObject uk;
 	public bool sceneChangeFlag;
+	public float txFadeTime = 0.5f;
+	public float flashAlpha;
+	public bool super;
 
 	public virtual void Awake()
 	{

@@ -67,7 +67,7 @@ public class hiyokoTalkBox : MonoBehaviour
 		}
 	}
 	
-	IEnumerator Open(){		
+	public virtual IEnumerator Open(){		
 		swingStopFlag = true;
 		openFlag = true;
 		effectManager effectManager = (effectManager)GameObject.Find ("EffectManager").GetComponent (typeof(effectManager));		
@@ -98,7 +98,7 @@ public class hiyokoTalkBox : MonoBehaviour
 		swingStopFlag = false;
 	}
 	
-	IEnumerator Close ()
+	public virtual IEnumerator Close ()
 	{		
 		swingStopFlag = true;
 		closeFlag = true;

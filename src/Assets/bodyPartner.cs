@@ -1,0 +1,9 @@
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class bodyPartner : MonoBehaviour {
+	public virtual IEnumerator CharaUpdate () {
+		yield break;
+	}
+}

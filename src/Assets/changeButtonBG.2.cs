@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public partial class changeButtonBG : MonoBehaviour {
+	public virtual void CharaUpdate () {
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public partial class changeButtonO : MonoBehaviour {
+	public virtual void CharaUpdate () {
+	}
+}

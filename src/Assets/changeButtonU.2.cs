@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public partial class changeButtonU : MonoBehaviour {
+	public virtual void CharaUpdate () {
+	}
+}

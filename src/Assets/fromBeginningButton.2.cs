@@ -1,0 +1,10 @@
+using System.Collections;
+using UnityEngine;
+
+public partial class fromBeginningButton : MonoBehaviour
+{
+	public virtual IEnumerator ChangeScene()
+	{
+		yield break;
+	}
+}

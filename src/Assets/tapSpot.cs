@@ -1,0 +1,9 @@
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class tapSpot : MonoBehaviour {
+	public virtual IEnumerator Swing () {
+		yield break;
+	}
+}

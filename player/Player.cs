@@ -87,11 +87,27 @@ public static class Player
 		foreach (GameObject go in Engine.Objects) {
 			Text t = go.GetComponent<Text>();
 			if (t == null || !t.enabled || string.IsNullOrEmpty(t.text) || t.color.a <= 0) continue;
-			Vector3 p = go.transform.localPosition, k = go.transform.localScale;
-			if (k.x == 0 || k.y == 0 || Mathf.Abs(p.x) > 320 || Mathf.Abs(p.y) > 568) continue;
-			s += "\n  " + go.name + ": " + t.text.Replace("\n", " / ");
+			if (OnScreen(go)) s += "\n  " + go.name + ": " + t.text.Replace("\n", " / ");
+		}
+		foreach (GameObject go in Engine.Objects) {
+			SpriteRenderer r = go.GetComponent<SpriteRenderer>();
+			if (r == null || !r.enabled || r.sprite == null || !r.sprite.name.Contains("/") || r.color.a <= 0) continue;
+			Vector3 p = go.transform.position, k = go.transform.localScale;
+			if (k.x != 0 && k.y != 0 && Mathf.Abs(p.x) < 3.2f && Mathf.Abs(p.y) < 5.68f) s += "\n  " + go.name + " draws " + r.sprite.name;
 		}
 		return s;
+	}
+
+	// 親のパネルごと画面の中にあるか (canvas pixels, centre 0,0; the panels park outside at 500 and more)
+	static bool OnScreen(GameObject go)
+	{
+		Vector3 p = Vector3.zero;
+		for (string name = go.name; go != null; go = Scene.parents.TryGetValue(name, out name) ? GameObject.Find(name) : null) {
+			Vector3 k = go.transform.localScale;
+			if (k.x == 0 || k.y == 0) return false;
+			p = p + go.transform.localPosition;
+		}
+		return Mathf.Abs(p.x) < 400 && Mathf.Abs(p.y) < 480;
 	}
 
 	public static string ShowObject(string name)

@@ -112,6 +112,21 @@ public static class Scene
 	// ring geometry (world units): the straw-bale rope on radius 2.5, "Out" from radius 2.9 outwards, shadows radius 0.45
 	const float RopeRadius = 2.5f, OutRadius = 2.9f, ShadowRadius = 0.45f;
 
+	// the canvas hierarchy: a text moves and hides with the panel it sits on (child -> parent)
+	public static readonly Dictionary<string, string> parents = new Dictionary<string, string>();
+	static Scene() {
+		foreach (string row in new[] {
+			"NamePlate1:Name1 Title1 TitleKana1 PowerNum1 PersisNum1", "NamePlate2:Name2 Title2 TitleKana2 PowerNum2 PersisNum2",
+			"TitleUpBox:TitleAfter TitleKanaAfter", "CharaTalkBox:CharaTalkText", "UnderPlate:CoinNumUnder", "MenuControler:Mode1Instruction Mode2Instruction Mode3Instruction Mode4Instruction",
+			"Mode1Instruction:Mode1Button", "Mode2Instruction:Mode2Button", "Mode3Instruction:Mode3Button", "Mode4Instruction:PrologueButton KingAppearButton EpilogueButton",
+			"PrologueButton:PrologueText PrologueTextKana", "HiyokoTalkBox:HiyokoTalkText", "OyakataTalkBox:OyakataTalkText", "TwinTalkBox:TwinTalkText", "GrandmaTalkBox:GrandmaTalkText",
+			"FromContinueButton:FromContinueText FromContinueTextKana", "BuyConfirmationBox:BuyFashionName BuyFashionCost BuyFashionAbility",
+			"FashionBoxU:FashionNameU FashionPageU FashionCostU FashionAbilityU PowerNumUnderU PersisNumUnderU ChangeTextU EquipmentTextU BuyTextU",
+			"FashionBoxO:FashionNameO FashionPageO FashionCostO FashionAbilityO PowerNumUnderO PersisNumUnderO ChangeTextO EquipmentTextO BuyTextO",
+			"FashionBoxBG:FashionNameBG FashionPageBG FashionCostBG ChangeTextBG EquipmentTextBG BuyTextBG" })
+			foreach (string child in row.Split(':')[1].Split(' ')) parents[child] = row.Split(':')[0];
+	}
+
 	public static readonly Dictionary<string, GameObject> Objects = new Dictionary<string, GameObject>();
 	public static readonly List<string> Unplaced = new List<string>();   // components or fields the build could not resolve
 
@@ -200,6 +215,7 @@ public static class Scene
 	{
 		var menu = Get<menuControler>("MenuControler"); menu.currentMenuNum = 1; menu.nextMenuNum = 1; menu.maxMenuNum = 4;   // four menu pages (mode1..4Instruction)
 		var help = Get<helpControler>("HelpControler"); help.currentMenuNum = 1; help.nextMenuNum = 1; help.maxMenuNum = 2;   // two help pages (help1, help2)
+		Get<Text>("Mode1Button").text = "ストーリー"; Get<Text>("Mode2Button").text = "たいせん";                              // labels no code writes
 		// the CPU's move table, one entry per opponent id (0..52): move type 0..3 growing with the id, 2.0 s between moves down to 1.0 s
 		var cm = Get<controlManager>("Main Camera");
 		cm.cpuMoveType = new int[53]; cm.cpuMoveInterval = new float[53];

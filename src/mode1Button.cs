@@ -61,6 +61,8 @@ public class mode1Button : MonoBehaviour
 		color3.a = num7 = num6;
 		Color color4;
 		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		gameMain.modeSelect = 1;
+		gameMain.Opening();
 		this.buttonFlag = false;
 	}
 
@@ -82,12 +84,14 @@ public class mode1Button : MonoBehaviour
 			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
 			yield return new WaitForSeconds(0.01f);
 		}
-		float num6 = 0f;
+		float num6 = 1f;
 		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
 		float num7;
 		color3.a = num7 = num6;
 		Color color4;
 		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		gameMain.modeSelect = 1;
+		gameMain.SelectContinue();
 		this.buttonFlag = false;
 	}
 

@@ -47,12 +47,14 @@ public class mode2Button : MonoBehaviour
 			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
 			yield return new WaitForSeconds(0.01f);
 		}
-		float num6 = 0f;
+		float num6 = 1f;
 		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
 		float num7;
 		color3.a = num7 = num6;
 		Color color4;
 		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		gameMain.modeSelect = 2;
+		gameMain.SelectMatch();
 		this.buttonFlag = false;
 	}
 

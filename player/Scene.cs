@@ -229,6 +229,11 @@ public static class Scene
 		em.position2Star1of1 = new Vector3(-1.2f, -1, -3); em.position2Star1of2 = new Vector3(-1.5f, -1, -3); em.position2Star2of2 = new Vector3(-0.9f, -1, -3);
 		em.position2Star1of3 = new Vector3(-1.7f, -1, -3); em.position2Star3of3 = new Vector3(-0.7f, -1, -3);
 		Objects["Heart"].GetComponent<heart>().inPower = 100;                                                 // heart.In pushes towards the ring with it
+		foreach (string n in new[] { "Win", "Lose", "CrapTextSuka", "CrapTextS", "CrapTextM", "CrapTextL", "CrapS", "CrapM", "CrapL", "ShockS", "ShockM", "ShockL" })
+			Objects[n].GetComponent<SpriteRenderer>().sprite = new Sprite("Effects/" + n);                        // the bout's hit and result plates
+		// the show's guests: no code or data names their ids; chosen here: Paku = 45 (かば山, a hippo's bite), Pero = 10 (こいぬ花, a puppy's lick)
+		Get<paku>("Paku").charaID = Get<shadowPaku>("ShadowPaku").charaID1 = Get<headPaku>("HeadPaku").charaID1 = Get<bodyPaku>("BodyPaku").charaID1 = 45;
+		Get<pero>("Pero").charaID = Get<shadowPero>("ShadowPero").charaID1 = Get<headPero>("HeadPero").charaID1 = Get<bodyPero>("BodyPero").charaID1 = 10;
 	}
 
 	// every public field of every component: GameObject -> its object; Sprite / AudioClip -> a placeholder named after the field

@@ -142,7 +142,7 @@ public class body1 : MonoBehaviour {
 			showSelectFlag = true;
 			var charaData = mainCamera.GetComponent<charaData>();
 			var gameMain = mainCamera.GetComponent<gameMain>();
-			var x = Random.Range(0,charaData.fashionAvailableU.Length-1);
+			var x = Random.Range(0,charaData.fashionAvailableU.Length);
 			if(charaData.fashionAvailableU[x] == 1 && x != showFashionPrevious) {
 				showFashion = x;
 				StartCoroutine( ShowChange() );

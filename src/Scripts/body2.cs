@@ -204,7 +204,7 @@ public class body2 : MonoBehaviour
 	{
 		showSelectFlag = true;
 		charaData charaData2 = (charaData)(((object)mainCamera.GetComponent(typeof(charaData))) as charaData);
-		int showFashion = UnityEngine.Random.Range(0, charaData2.fashionAvailableO.Length - 1);
+		int showFashion = UnityEngine.Random.Range(0, charaData2.fashionAvailableO.Length);
 		if (charaData2.fashionAvailableO[showFashion] == 1 && showFashion != showFashionPrevious)
 		{
 			this.showFashion = showFashion;

@@ -36,6 +36,24 @@ public class startShowButton : MonoBehaviour
 		position.y = this.y2;
 		this.transform.localPosition = position;
 	}
+	public virtual void Update()
+	{
+		gameMain gameMain = (gameMain)this.mainCamera.GetComponent(typeof(gameMain));
+		Vector3 position = this.transform.localPosition;
+		if (gameMain.gameScene == 8)
+		{
+			if (!this.swingFlag)
+			{
+				this.StartCoroutine(this.Swing());
+			}
+			position.y = Mathf.Max(this.y1, position.y - Time.deltaTime * this.speedIn);
+		}
+		else
+		{
+			position.y = Mathf.Min(this.y2, position.y + Time.deltaTime * this.speedOut);
+		}
+		this.transform.localPosition = position;
+	}
 	public virtual void OnClickButton()
 	{
 		AudioSource audioSource = this.GetComponent<AudioSource>();

@@ -148,7 +148,7 @@ using UnityEngine;
 					} else if (touchP2 == 1)
 					{
 						touchP2 = 0;
-						touchEnded2 = position1;
+						touchEnded2 = position2;
 						Move2P();
 					}
 				}
@@ -182,7 +182,7 @@ using UnityEngine;
 					if (touchP1 == 2)
 					{
 						touchP1 = 0;
-						touchEnded1 = position2;
+						touchEnded1 = position1;
 						Move1P();
 					} else if (touchP2 == 2)
 					{
@@ -233,7 +233,7 @@ using UnityEngine;
 				} else if (touchP2 == 1)
 				{
 					touchP2 = 0;
-					touchEnded2 = position1;
+					touchEnded2 = position2;
 					Move2P();
 				}
 			}

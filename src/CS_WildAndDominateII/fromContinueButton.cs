@@ -51,7 +51,7 @@ public class fromContinueButton : MonoBehaviour
 		yield return new WaitForSeconds(0.4f);
 		_gameMain.flashAlpha = 1.7f;
 		_gameMain.super = false;
-		_gameMain.gameScene = 2;
+		StartCoroutine(_gameMain.BeforeMatch());
 	}
 	
 	virtual public void Main () {

@@ -123,14 +123,14 @@ public class gameMain : MonoBehaviour
 			ch01.ReadFashionData();
 			HiyokoFashionPowerU = ch01.hiyokoFashionPowerU[HiyokoFashionU];
 			HiyokoFashionPersisU = ch01.hiyokoFashionPersisU[HiyokoFashionU];
-			p1HiyokoPowerTotal = HiyokoPowerU + HiyokoPowerU * HiyokoFashionPowerU / 100;
-			p1HiyokoPersisTotal = HiyokoPersisU + HiyokoPersisU * HiyokoFashionPersisU / 100;
+			p2HiyokoPowerTotal = HiyokoPowerU + HiyokoPowerU * HiyokoFashionPowerU / 100;
+			p2HiyokoPersisTotal = HiyokoPersisU + HiyokoPersisU * HiyokoFashionPersisU / 100;
 		} else if (charaID2 == 1) {
 			ch01.ReadFashionData();
 			HiyokoFashionPowerO = ch01.hiyokoFashionPowerO[HiyokoFashionO];
 			HiyokoFashionPersisO = ch01.hiyokoFashionPersisO[HiyokoFashionO];
-			p1HiyokoPowerTotal = HiyokoPowerO + HiyokoPowerO * HiyokoFashionPowerO / 100;
-			p1HiyokoPersisTotal = HiyokoPersisO + HiyokoPersisO * HiyokoFashionPersisO / 100;
+			p2HiyokoPowerTotal = HiyokoPowerO + HiyokoPowerO * HiyokoFashionPowerO / 100;
+			p2HiyokoPersisTotal = HiyokoPersisO + HiyokoPersisO * HiyokoFashionPersisO / 100;
 		} else {
 			charaPower2 = ch01.charaPower[charaID2];
 			charaPersis2 = ch01.charaPersis[charaID2];

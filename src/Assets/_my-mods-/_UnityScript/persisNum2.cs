@@ -20,7 +20,7 @@ public class persisNum2 : MonoBehaviour
 		Text t = this.GetComponent("Text") as Text;
 		if (charaID2 == 0 || charaID2 == 1)
 		{
-			t.text = "" + gameMain.p1HiyokoPersisTotal;
+			t.text = "" + gameMain.p2HiyokoPersisTotal;
 		}
 		else
 		{

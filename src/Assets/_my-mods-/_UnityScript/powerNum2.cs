@@ -20,7 +20,7 @@ public class powerNum2 : MonoBehaviour
 		Text t = this.GetComponent("Text") as Text;
 		if (charaID2 == 0 || charaID2 == 1)
 		{
-			t.text = "" + gameMain.p1HiyokoPowerTotal;
+			t.text = "" + gameMain.p2HiyokoPowerTotal;
 		}
 		else
 		{

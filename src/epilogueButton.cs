@@ -34,6 +34,7 @@ public class epilogueButton : MonoBehaviour {
 		Vector3 end4 = new Vector3(Mathf.Sin(Mathf.PI*3/4)*0.14f, Mathf.Cos(Mathf.PI*3/4)*0.14f, -6.6f);
 		Vector3 end5 = new Vector3(Mathf.Sin(Mathf.PI)/9, Mathf.Cos(Mathf.PI)/9, -6.6f);
 		float standbyTime = 0.05f;
+		buttonFlag = true;
 		//徐々に動かす
 		for(int i=0;i<=60;i++){
 			transform.localPosition = Vector3.Lerp(transform.localPosition,end1,0.038f);
@@ -55,5 +56,8 @@ public class epilogueButton : MonoBehaviour {
 			transform.localPosition = Vector3.Lerp(transform.localPosition,end5,0.09f);
 			yield return new WaitForSeconds (standbyTime);
 		}
+		var gm = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		StartCoroutine(gm.Epilogue());
+		buttonFlag = false;
 	}
 }

@@ -20,6 +20,7 @@ public class kingAppearButton : MonoBehaviour {
 	}
 
 	public virtual IEnumerator ChangeScene () {
+		buttonFlag = true;
 		yield return new WaitForSeconds(0.05f);
 		var targetPos = transform.localPosition;
 		targetPos.x = -3;
@@ -61,5 +62,7 @@ public class kingAppearButton : MonoBehaviour {
 		targetPos.x = 0;
 		transform.localPosition = targetPos;
 		yield return new WaitForSeconds(0.1f);
+		GameObject.Find("Main Camera").GetComponent<gameMain>().KingAppear();
+		buttonFlag = false;
 	}
 }

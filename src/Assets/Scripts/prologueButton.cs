@@ -38,6 +38,7 @@ public class prologueButton : MonoBehaviour {
         // 参照先のゲームメインを参照（後で呼び出せるように）
         gameMain gameMainScene = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 
+        buttonFlag = true;
         // 1秒後に
         yield return new WaitForSeconds(1);
         
@@ -131,7 +132,8 @@ public class prologueButton : MonoBehaviour {
         yield return new WaitForSeconds(0.01f);
 
         // メインゲーム画面に移行
-        gameMainScene.gameScene = 7;
+        gameMainScene.Opening();
+        buttonFlag = false;
     }
 
 }

@@ -68,7 +68,10 @@ public class selectMatchButton3 : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator ChangeScene () {
+		gameMain mainCameraScript = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		mainCameraScript.matchSelect = 5;
 		yield return new WaitForSeconds (0.2f);
+		StartCoroutine(mainCameraScript.BeforeMatch());
 	}
 	
 	public virtual void Main () {

@@ -98,8 +98,9 @@ public class selectMatchButton1 : MonoBehaviour
 		while (flag)
 		{
 			gameMain mainCameraScript = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
-			mainCameraScript.gameScene = 20;
+			mainCameraScript.matchSelect = 1;
 			yield return new WaitForSeconds(0.05f);
+			StartCoroutine(mainCameraScript.BeforeMatch());
 			flag = false;
 		}
 	}

@@ -216,6 +216,7 @@ public static class Scene
 		var menu = Get<menuControler>("MenuControler"); menu.currentMenuNum = 1; menu.nextMenuNum = 1; menu.maxMenuNum = 4;   // four menu pages (mode1..4Instruction)
 		var help = Get<helpControler>("HelpControler"); help.currentMenuNum = 1; help.nextMenuNum = 1; help.maxMenuNum = 2;   // two help pages (help1, help2)
 		Get<Text>("Mode1Button").text = "ストーリー"; Get<Text>("Mode2Button").text = "たいせん";                              // labels no code writes
+		Get<gameMain>("Main Camera").retryCost = 10;                                                            // coins a retry after a story loss costs (yesButton in 14)
 		// the CPU's move table, one entry per opponent id (0..52): move type 0..3 growing with the id, 2.0 s between moves down to 1.0 s
 		var cm = Get<controlManager>("Main Camera");
 		cm.cpuMoveType = new int[53]; cm.cpuMoveInterval = new float[53];

@@ -5,6 +5,11 @@ public partial class fromBeginningButton : MonoBehaviour
 {
 	public virtual IEnumerator ChangeScene()
 	{
-		yield break;
+		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		yield return new WaitForSeconds(0.4f);
+		gameMain.mode1WinCurrent = 0;
+		gameMain.charaOrderNum = Random.Range(1, 6);
+		gameMain.SaveDataMatch();
+		StartCoroutine(gameMain.BeforeMatch());
 	}
 }

@@ -40,6 +40,8 @@ public class yesButton : MonoBehaviour {
 				gameMain.coinTotal = 0;
 			}
 			gameMain.mode1WinCurrent = gameMain.mode1WinReserve;
+			gameMain.SaveDataPlayer();
+			gameMain.SaveDataMatch();
 		}
 
 		//ショップで装備品購入

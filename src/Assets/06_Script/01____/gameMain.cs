@@ -229,6 +229,8 @@ public class gameMain : MonoBehaviour
 			var co_00 = GameObject.Find("CoinNumUnder").GetComponent<coinNumUnder>();
 			StartCoroutine(co_00.CharaUpdate());
 			SaveDataPlayer();
+			charaOrderNum = UnityEngine.Random.Range(1, 6);
+			SaveDataMatch();
 		}
 		effectManager ef = effeManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
@@ -496,6 +498,9 @@ public class gameMain : MonoBehaviour
 			yield return new WaitForSeconds(0.1f);
 			SaveDataMatch();
 		} else if (modeSelect == 1 && matchStatus == 2) {
+			mode1WinReserve = mode1WinCurrent;
+			mode1WinCurrent = 0;
+			SaveDataMatch();
 			yield return new WaitForSeconds(2.5f);
 			Continue();
 		}

@@ -15,6 +15,7 @@ public static class Player
 	public static void Start(string prefsPath)
 	{
 		Engine.OnPlay = PrintMusic;
+		Engine.OnLoadLevel = () => Scene.Start(PlayerPrefs.Path);
 		Scene.Start(prefsPath);
 		Engine.Step();
 	}

@@ -77,7 +77,7 @@ namespace UnityEngine
     public static class Application
     {
         public static void OpenURL(string url) { Engine.Log("open URL: " + url); }
-        public static void LoadLevel(string name) { Engine.Log("load level: " + name); }
+        public static void LoadLevel(string name) { Engine.Log("load level: " + name); Engine.loadLevel = true; }
     }
 
     public class WWW

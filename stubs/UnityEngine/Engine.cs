@@ -14,6 +14,9 @@ namespace UnityEngine
 
         public static Action<string> Output = Console.WriteLine;
         public static Action<AudioSource> OnPlay;
+        // Application.LoadLevel: the player's scene builder, run at the end of the frame it was asked in.
+        public static Action OnLoadLevel;
+        internal static bool loadLevel;
         public static int Errors;
         // While true, AddComponent does not call Awake; EndLoading calls it on everything, in creation order.
         public static bool Loading;
@@ -107,6 +110,7 @@ namespace UnityEngine
             due.AddRange(frameDestroys);
             frameDestroys.Clear();
             foreach (var obj in due) DestroyNow(obj);
+            if (loadLevel) { loadLevel = false; OnLoadLevel?.Invoke(); }
         }
 
         // ---- objects ----

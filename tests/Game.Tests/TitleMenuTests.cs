@@ -53,4 +53,19 @@ public class TitleMenuTests
 			Assert.NotEqual(16, g.main.gameScene);
 		}
 	}
+
+	[Fact]
+	public void HomeButtonBringsBackTheTitleWithTheSavedCoins()
+	{
+		using (GameRun g = new GameRun("firstStory=1", "coinTotal=9")) {
+			g.Run("wait 1", "click StartButtonTitle", "wait 2", "click Mode1Button", "wait 2");
+			gameMain before = g.main;
+			string shown = g.Run("click HomeButton", "wait 1", "show");
+			Assert.NotSame(before, g.main);
+			Assert.Contains("music: bgm1", shown);
+			Assert.Contains("scene 1  mode 0  coins 9", shown);
+			g.Run("click StartButtonTitle", "wait 2");
+			Assert.Equal(12, g.main.gameScene);
+		}
+	}
 }

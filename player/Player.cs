@@ -26,13 +26,17 @@ public static class Player
 		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0 || w[0].StartsWith("#")) return true;
 		Engine.Log("> " + line.Trim());
-		switch (w[0]) {
-		case "quit": return false;
-		case "wait": Wait(Num(w[1])); break;
-		case "click": Click(string.Join(" ", w.Skip(1))); break;
-		case "flick": Flick(Num(w[1]), Num(w[2]), Num(w[3]), Num(w[4])); break;
-		case "show": Engine.Log(w.Length > 1 ? ShowObject(string.Join(" ", w.Skip(1))) : Show()); break;
-		default: Engine.Log("unknown command: " + w[0]); break;
+		try {
+			switch (w[0]) {
+			case "quit": return false;
+			case "wait": Wait(Num(w[1])); break;
+			case "click": Click(string.Join(" ", w.Skip(1))); break;
+			case "flick": Flick(Num(w[1]), Num(w[2]), Num(w[3]), Num(w[4])); break;
+			case "show": Engine.Log(w.Length > 1 ? ShowObject(string.Join(" ", w.Skip(1))) : Show()); break;
+			default: Engine.Log("unknown command: " + w[0]); break;
+			}
+		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException) {
+			Engine.Log("bad numbers: " + line.Trim() + " (wait SECONDS, flick X1 Y1 X2 Y2)");
 		}
 		return true;
 	}

@@ -22,7 +22,7 @@ using UnityEngine;
 			GetParameters();
 		}
 
-		public virtual void Update()
+		public virtual void FixedUpdate()
 		{
 			    GetComponent<Rigidbody2D>().AddForce(p2Direction * chopPower, ForceMode2D.Force);
 		}

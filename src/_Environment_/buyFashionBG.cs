@@ -27,7 +27,7 @@ public class buyFashionBG : MonoBehaviour {
 			SetAlpha(image, 0);
 		} else {
 			SetAlpha(image, 0);
-			image.color = new Color(1, 1, 1);
+			image.color = new Color(1, 1, 1, 0);
 			selfID = confirmationBox.buyFashionID;
 			if (selfID == 0) image.sprite = selfSprite1;
 			else if (selfID == 1) image.sprite = selfSprite2;

@@ -18,7 +18,7 @@ public class buyFashionBody : MonoBehaviour {
 		Image image = GetComponent<Image>();
 		if (confirmationBox.buyFashionType == 1) {
 			SetAlpha(image, 0);
-			image.color = new Color(1, 1, 1);
+			image.color = new Color(1, 1, 1, 0);
 			selfID = confirmationBox.buyFashionID;
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies1");
 			image.sprite = selfSprite[selfID];
@@ -26,7 +26,7 @@ public class buyFashionBody : MonoBehaviour {
 			SetAlpha(image, 1);
 		} else if (confirmationBox.buyFashionType == 2) {
 			SetAlpha(image, 0);
-			image.color = new Color(1, 1, 1);
+			image.color = new Color(1, 1, 1, 0);
 			selfID = confirmationBox.buyFashionID;
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies2");
 			image.sprite = selfSprite[selfID];

@@ -1,5 +1,5 @@
 // The player's handle on the Unity stand-in (not Unity API): it keeps the running objects, prefabs and coroutines,
-// runs one frame per Step (physics, Start, Update, coroutines, destroys), feeds input, and resets between tests.
+// runs one frame per Step (FixedUpdate and physics, Start, Update, coroutines, destroys), feeds input, and resets between tests.
 // Every call into game code is guarded: an exception is printed, counted in Errors, and only that call ends.
 using System;
 using System.Collections;
@@ -81,7 +81,12 @@ namespace UnityEngine
             Frame++;
             now += FrameSeconds;
             Time.scaledTime += Time.deltaTime;
-            if (Time.timeScale > 0) Physics2D.Step(Time.deltaTime);
+            if (Time.timeScale > 0) {
+                foreach (var go in new List<GameObject>(Objects))
+                    foreach (var c in go.components.ToArray())
+                        if (c is MonoBehaviour mb && mb.enabled && mb.started && Alive(mb)) Run(mb, "FixedUpdate", null);
+                Physics2D.Step(Time.deltaTime);
+            }
 
             var objects = new List<GameObject>(Objects);
             foreach (var go in objects)

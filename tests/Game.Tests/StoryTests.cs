@@ -60,6 +60,18 @@ public class StoryTests
 	}
 
 	[Fact]
+	public void ATitleWonRisesOnceAndHidesAgain()
+	{
+		using (GameRun g = new GameRun("firstStory=1", "charaOrderNum=1", "mode1WinCurrent=10", "mode1WinRecord=10")) {
+			Continue(g);
+			Assert.Contains("TitleAfter: 序ノ口", g.Run("click StartButton", "wait 2.5", Win, "wait 2", "show"));
+			Assert.Equal(2, PlayerPrefs.GetInt("HiyokoTitleU"));
+			g.Run("wait 3");
+			Assert.Equal(0f, GameObject.Find("TitleUpBox").transform.localScale.x);   // 上へ抜けたら消える
+		}
+	}
+
+	[Fact]
 	public void ThePrizeStageAddsWhatP1TouchedAndEndsAfterFifteenSeconds()
 	{
 		using (GameRun g = new GameRun("firstStory=1", "charaOrderNum=1", "coinTotal=5")) {

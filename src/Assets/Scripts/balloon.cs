@@ -24,7 +24,7 @@ public class balloon : MonoBehaviour
 
     public void Awake()
     {
-        randScale = UnityEngine.Random.Range(-1, 1);
+        randScale = UnityEngine.Random.Range(-1f, 1f);
         rand4 = UnityEngine.Random.Range(1, 5);
         if (rand4 == 1)
         {

@@ -50,6 +50,7 @@ public class spotlight : MonoBehaviour
 	{
 		inFlag=true;
 		outFlag=false;
+		StopAllCoroutines();
 		
 		//透明度1で見えるようにしておく
 		var temp_0 = 1;

@@ -31,6 +31,7 @@ public class stageLight : MonoBehaviour
 	{
 		inFlag=true;
 		outFlag=false;
+		StopAllCoroutines();
 		
 		//透明度1で見えるようにしておく
 		var temp_0 = 1;

@@ -13,7 +13,7 @@ public class chopCat : MonoBehaviour {
 		StartCoroutine (GetParameters());
 	}
 
-	public virtual void Update () {
+	public virtual void FixedUpdate () {
 		GetComponent<Rigidbody2D>().AddForce(p1Direction*chopPower, ForceMode2D.Force);
 	}
 

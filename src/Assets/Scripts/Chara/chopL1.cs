@@ -15,7 +15,7 @@ public class chopL1 : MonoBehaviour {
 		StartCoroutine (GetParameters());
 	}
 
-	public virtual void Update () {
+	public virtual void FixedUpdate () {
 		GetComponent<Rigidbody2D>().AddForce(p2Direction*chopPower, ForceMode2D.Force);
 	}
 

@@ -15,7 +15,7 @@ public class chopM1 : MonoBehaviour {
 		GetParameters ();
 	}
 
-	public virtual void Update () {
+	public virtual void FixedUpdate () {
 		GetComponent<Rigidbody2D>().AddForce(p2Direction*chopPower, ForceMode2D.Force);
 	}
 

@@ -15,7 +15,7 @@ public class chopM2 : MonoBehaviour {
 		StartCoroutine (GetParameters());
 	}
 
-	public virtual void Update () {
+	public virtual void FixedUpdate () {
 		GetComponent<Rigidbody2D>().AddForce(p1Direction*chopPower, ForceMode2D.Force);
 	}
 

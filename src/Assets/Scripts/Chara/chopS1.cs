@@ -16,7 +16,7 @@ public class chopS1 : MonoBehaviour {
 		GetParameters ();
 	}
 
-	public virtual void Update () {
+	public virtual void FixedUpdate () {
 		GetComponent<Rigidbody2D>().AddForce(p2Direction*chopPower, ForceMode2D.Force);
 	}
 

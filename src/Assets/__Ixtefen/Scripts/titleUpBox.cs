@@ -82,6 +82,7 @@ public class titleUpBox : MonoBehaviour {
 
 			}else if( this.transform.localPosition.y > y3 ){
 				titleUpFlag = false;
+				StopAllCoroutines();
 
 				this.transform.localPosition  = new Vector3 (
 					this.transform.localPosition.x,

@@ -29,7 +29,7 @@ public class starPersis : MonoBehaviour
 		UnityEngine.Object.Destroy(this.gameObject, (float)2);
 		this.StartCoroutine(this.Effect());
 	}
-	public virtual void Update()
+	public virtual void FixedUpdate()
 	{
 		((Rigidbody2D)this.GetComponent<Rigidbody2D>()).AddForce(this.direction * this.power, ForceMode2D.Force);
 	}

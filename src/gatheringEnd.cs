@@ -58,6 +58,7 @@ public class gatheringEnd : MonoBehaviour {
 
 			transform.localPosition = new Vector3(transform.localPosition.x, y2, transform.localPosition.z);
 
+			StopAllCoroutines();
 			swingFlag = false;
 			seFlag = false;
 		}

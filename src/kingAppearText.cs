@@ -50,6 +50,7 @@ public class kingAppearText : MonoBehaviour {
 			Vector3 pos = transform.localPosition;
 			pos.y = -400;
 			transform.localPosition = pos;
+			StopAllCoroutines();
 			swingFlag = false;
 		}
 	}

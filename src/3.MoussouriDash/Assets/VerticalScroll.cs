@@ -64,6 +64,7 @@ public class vs : MonoBehaviour {
 			Vector3 pos = transform.localPosition;
 			pos.y = y2;
 			transform.localPosition = pos;
+			StopAllCoroutines();
 			swingFlag=false;
 		}else if(transform.localPosition.y < y2){//一度移動を終えたところから上に移動
 			float newY = transform.localPosition.y + Time.deltaTime * speedOut;

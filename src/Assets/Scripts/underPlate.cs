@@ -73,6 +73,7 @@ public class underPlate : MonoBehaviour
 				transform.localScale=new Vector3(0,transform.localScale.y,transform.localScale.z);
 				transform.localScale=new Vector3(transform.localScale.x,0,transform.localScale.z);
 				transform.localPosition=new Vector3(transform.localPosition.x,y2,transform.localPosition.z);
+				StopAllCoroutines();
 				swingFlag=false;
 				}else if(transform.localPosition.y>y2){
 				transform.localPosition=new Vector3(transform.localPosition.x,transform.localPosition.y-Time.deltaTime*speedOut,transform.localPosition.z);
@@ -93,6 +94,7 @@ public class underPlate : MonoBehaviour
 				transform.localScale=new Vector3(0,transform.localScale.y,transform.localScale.z);
 				transform.localScale=new Vector3(transform.localScale.x,0,transform.localScale.z);
 				transform.localPosition=new Vector3(transform.localPosition.x,y2,transform.localPosition.z);
+				StopAllCoroutines();
 				swingFlag=false;
 				}else if(transform.localPosition.y>y2){
 				transform.localPosition=new Vector3(transform.localPosition.x,transform.localPosition.y-Time.deltaTime*speedOut,transform.localPosition.z);
@@ -103,6 +105,7 @@ public class underPlate : MonoBehaviour
 			transform.localScale=new Vector3(0,transform.localScale.y,transform.localScale.z);
 			transform.localScale=new Vector3(transform.localScale.x,0,transform.localScale.z);
 			transform.localPosition=new Vector3(transform.localPosition.x,y2,transform.localPosition.z);
+			StopAllCoroutines();
 			swingFlag=false;
 			}else if(transform.localPosition.y>y2){
 			transform.localPosition=new Vector3(transform.localPosition.x,transform.localPosition.y-Time.deltaTime*speedOut,transform.localPosition.z);

@@ -66,6 +66,7 @@ public class fashionBoxU : MonoBehaviour {
 				pos.x = targetX;
 				transform.localPosition = pos;
 				
+				StopAllCoroutines();
 				swingFlag = false;
 				
 			} else if (transform.localPosition.x < x2) {

@@ -56,6 +56,7 @@ public class matchRecordBox : MonoBehaviour
                 transform.localScale = new Vector3(0, transform.localScale.y, transform.localScale.z);
                 transform.localScale = new Vector3(transform.localScale.x, 0, transform.localScale.z);
                 transform.localPosition = new Vector3(transform.localPosition.x, y2, transform.localPosition.z);
+                StopAllCoroutines();
                 swingFlag = false;
             }
             else

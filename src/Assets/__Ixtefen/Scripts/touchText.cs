@@ -28,6 +28,7 @@ public class touchText : MonoBehaviour {
 		}else{
 			txt.text = "";
 			this.transform.localScale  = new Vector3(0,0,this.transform.localScale.z);
+			StopAllCoroutines();
 			swingFlag = false;
 		}
 	}

@@ -36,11 +36,11 @@ using System;
 
  public virtual void  Update(){
 
-  gameMain gme = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+  gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
   if(!swingFlag){
 
-   if(gme.matchStatus == 0 ){
+   if(gameMain.matchStatus == 0 ){
 
     StartCoroutine( HeadSwing() );
 
@@ -57,17 +57,17 @@ using System;
   headColor.a = 0;
   GetComponent<SpriteRenderer>().color = headColor;
 
-  gameMain gme = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+  gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
-  charaID1 = gme.charaID1;
+  charaID1 = gameMain.charaID1;
 
-  charaData cdt = (charaData)mainCamera.GetComponent(typeof(charaData));
+  charaData charaData = (charaData)mainCamera.GetComponent(typeof(charaData));
 
-  charaHeadType = cdt.charaHeadType[charaID1];
+  charaHeadType = charaData.charaHeadType[charaID1];
 
-  charaHeadScale = cdt.charaHeadScale[charaID1];
+  charaHeadScale = charaData.charaHeadScale[charaID1];
 
-  charaHeadOffset = cdt.charaHeadOffset[charaID1];
+  charaHeadOffset = charaData.charaHeadOffset[charaID1];
 
   transform.localPosition = new Vector3(transform.localPosition.x, charaHeadOffset, transform.localPosition.z);
 
@@ -79,13 +79,13 @@ using System;
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads1");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionU];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionU];
 
   }else if(charaHeadType == -1){
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads2");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionO];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionO];
 
   }else if(charaHeadType >= 1 && charaHeadType <= 16){
 
@@ -125,9 +125,9 @@ using System;
   headColor.a = 1;
   GetComponent<SpriteRenderer>().color = headColor;
 
-  if(gme.modeSelect == 2 && gme.gameScene == 4){
+  if(gameMain.modeSelect == 2 && gameMain.gameScene == 4){
 
-   charaAvailable = cdt.charaAvailable[charaID1];
+   charaAvailable = charaData.charaAvailable[charaID1];
 
    if(charaAvailable == 1){
 
@@ -224,9 +224,9 @@ using System;
 
  public virtual void  ShowChange(){
 
-  body1 bd1 = (body1)GameObject.Find("BodyP1").GetComponent(typeof(body1));
+  body1 body1 = (body1)GameObject.Find("BodyP1").GetComponent(typeof(body1));
 
-  showFashion = bd1.showFashion;
+  showFashion = body1.showFashion;
 
   selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads1");
 

@@ -36,11 +36,11 @@ using System;
 
  public virtual void  Update(){
 
-  gameMain gme = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+  gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
   if(!swingFlag){
 
-   if(gme.matchStatus == 0 ){
+   if(gameMain.matchStatus == 0 ){
 
     StartCoroutine( HeadSwing() );
 
@@ -57,17 +57,17 @@ using System;
   headColor.a = 0;
   GetComponent<SpriteRenderer>().color = headColor;
 
-  gameMain gme = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+  gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
-  charaID2 = gme.charaID2;
+  charaID2 = gameMain.charaID2;
 
-  charaData cdt = (charaData)mainCamera.GetComponent(typeof(charaData));
+  charaData charaData = (charaData)mainCamera.GetComponent(typeof(charaData));
 
-  charaHeadType = cdt.charaHeadType[charaID2];
+  charaHeadType = charaData.charaHeadType[charaID2];
 
-  charaHeadScale = cdt.charaHeadScale[charaID2];
+  charaHeadScale = charaData.charaHeadScale[charaID2];
 
-  charaHeadOffset = cdt.charaHeadOffset[charaID2];
+  charaHeadOffset = charaData.charaHeadOffset[charaID2];
 
   transform.localPosition = new Vector3(transform.localPosition.x, charaHeadOffset, transform.localPosition.z);
 
@@ -79,13 +79,13 @@ using System;
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads1");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionU];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionU];
 
   }else if(charaHeadType == -1){
 
    selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads2");
 
-   GetComponent<SpriteRenderer>().sprite = selfSprite[gme.HiyokoFashionO];
+   GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionO];
 
   }else if(charaHeadType >= 1 && charaHeadType <= 16){
 
@@ -125,9 +125,9 @@ using System;
   headColor.a = 1;
   GetComponent<SpriteRenderer>().color = headColor;
 
-  if(gme.modeSelect == 2 && gme.gameScene == 4){
+  if(gameMain.modeSelect == 2 && gameMain.gameScene == 4){
 
-   charaAvailable = cdt.charaAvailable[charaID2];
+   charaAvailable = charaData.charaAvailable[charaID2];
 
    if(charaAvailable == 1){
 
@@ -224,9 +224,9 @@ using System;
 
  public virtual void  ShowChange(){
 
-  body2 bd2 = (body2)GameObject.Find("BodyP2").GetComponent(typeof(body2));
+  body2 body2 = (body2)GameObject.Find("BodyP2").GetComponent(typeof(body2));
 
-  showFashion = bd2.showFashion;
+  showFashion = body2.showFashion;
 
   selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoHeads2");
 

@@ -24,8 +24,8 @@ public class instructionCursor2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		gameMain mainScript3 = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (mainScript3.gameScene == 20) {
+		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		if (gameMain.gameScene == 20) {
 			transform.localScale = new Vector3(width, transform.localScale.y, transform.localScale.z);
 			transform.localScale = new Vector3(transform.localScale.x, height, transform.localScale.z);
 			transform.localPosition = new Vector3(transform.localPosition.x, y1, transform.localPosition.z);

@@ -20,8 +20,8 @@ public class instructionPause : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void  Update (){
 	
-		gameMain mainScript3 = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (mainScript3.gameScene == 0 && mainScript3.modeSelect == 1) {
+		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		if (gameMain.gameScene == 0 && gameMain.modeSelect == 1) {
 			transform.localPosition = new Vector3(transform.localPosition.x, y1, transform.localPosition.z);
 			transform.localScale = new Vector3(width, transform.localScale.y, transform.localScale.z);
 			transform.localScale = new Vector3(transform.localScale.x, height, transform.localScale.z);

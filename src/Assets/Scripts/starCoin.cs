@@ -18,19 +18,16 @@ public class starCoin : MonoBehaviour
 	{
 		this.power = (float)90;
 		this.transform.localScale = new Vector2((float)0.5, (float)0.5);
-		int num = 0;
 		Color color = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color;
-		float num2 = (float)num;
-		color.a = num2;
-		Color color2;
-		((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+		color.a = 0;
+		((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = color;
 		this.StartCoroutine(this.GetParameters());
 		UnityEngine.Object.Destroy(this.gameObject, (float)2);
 		this.StartCoroutine(this.Effect());
 	}
 	public virtual void FixedUpdate()
 	{
-		((Rigidbody2D)this.GetComponent<Rigidbody2D>()).AddForce(this.direction * this.power, ForceMode2D.Force);
+		this.GetComponent<Rigidbody2D>().AddForce(this.direction * this.power, ForceMode2D.Force);
 	}
 	public virtual IEnumerator GetParameters()
 	{

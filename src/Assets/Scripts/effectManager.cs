@@ -104,8 +104,6 @@ public class effectManager : MonoBehaviour {
 
 	//Opening
 	public virtual IEnumerator Opening () {
-		bool z = true;
-
 		effectFlag = true;
 
 		gameMain gameMain = (gameMain)GameObject.Find ("Main Camera").GetComponent (typeof(gameMain));
@@ -257,7 +255,7 @@ public class effectManager : MonoBehaviour {
 			yield return new WaitForSeconds (0.75f);
 			CharaUpdate ();
 			dohyou.Effect3 ();
-			if (gameMain.omakeFlag == z) {
+			if (gameMain.omakeFlag) {
 				StartCoroutine (gameMain.MainMenu ());
 			} else {
 				StartCoroutine (gameMain.BeforeMatch ());
@@ -267,8 +265,6 @@ public class effectManager : MonoBehaviour {
 
 	//KingAppear
 	public virtual IEnumerator KingAppear () {
-		bool z = true;
-
 		effectFlag = true;
 
 		gameMain gameMain = (gameMain)GameObject.Find ("Main Camera").GetComponent (typeof(gameMain));
@@ -291,7 +287,7 @@ public class effectManager : MonoBehaviour {
 			yield return new WaitForSeconds (0.75f);
 			CharaUpdate ();
 			dohyou.Effect3 ();
-			if (gameMain.omakeFlag == z) {
+			if (gameMain.omakeFlag) {
 				StartCoroutine (gameMain.MainMenu ());
 			} else {
 				StartCoroutine (gameMain.BeforeMatch ());
@@ -301,8 +297,6 @@ public class effectManager : MonoBehaviour {
 
 	//Epilogue
 	public virtual IEnumerator Epilogue () {
-		bool z = true;
-
 		effectFlag = true;
 
 		gameMain gameMain = (gameMain)GameObject.Find ("Main Camera").GetComponent (typeof(gameMain));
@@ -344,7 +338,7 @@ public class effectManager : MonoBehaviour {
 			Fade ();
 			yield return new WaitForSeconds (0.75f);
 			CharaUpdate ();
-			if (gameMain.omakeFlag == z) {
+			if (gameMain.omakeFlag) {
 				StartCoroutine (gameMain.MainMenu ());
 			} else {
 				StartCoroutine (gameMain.BeforeMatch ());

@@ -38,13 +38,11 @@ public class quitButton : MonoBehaviour {
 
     // Update is called once per frame
     public void Update() {
-        bool pausing = true;
-
         // 参照先のゲームメインを参照（後で呼び出せるように）
         gameMain gameMainScene = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
         // ゲームがpause中なら
-        if (gameMainScene.pause == pausing) {
+        if (gameMainScene.pause) {
             // y方向の大きさを元に戻す
             {
                 float num = height;

@@ -29,12 +29,11 @@ public class charaTalkBox : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool flag = true;
 		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		if (gameMain.modeSelect == 1 && gameMain.gameScene == 4) {
 			if (openStartFlag == false && openEndFlag == false) {
 				StartCoroutine (Open());
-			} else if (openStartFlag == false && openEndFlag == flag && swingFlag == false) {
+			} else if (openStartFlag == false && openEndFlag == true && swingFlag == false) {
 				StartCoroutine (Swing());
 			}
 		} else {

@@ -26,8 +26,7 @@ public class prizeButton : MonoBehaviour {
 
         // y座標を設定
         Vector3 temp = transform.localPosition;
-        float tempNum = y2;
-        temp.y = tempNum;
+        temp.y = y2;
         transform.localPosition = temp;
     }
 
@@ -46,20 +45,16 @@ public class prizeButton : MonoBehaviour {
             // 上位置に達していたら
             if (transform.localPosition.y >= y1) {
                 // 上位置に
-                float time = y1;
                 Vector3 temp = transform.localPosition;
-                float tempNum = time;
-                temp.y = tempNum;
+                temp.y = y1;
                 transform.localPosition = temp;
             }
 
             // 上位置に達していなかったら
             else if (transform.localPosition.y < y1) {
                 // y方向に上昇（y値を大きく）
-                float time = transform.localPosition.y + (Time.deltaTime * speedIn);
                 Vector3 temp = transform.localPosition;
-                float y = time;
-                temp.y = y;
+                temp.y = transform.localPosition.y + (Time.deltaTime * speedIn);
                 transform.localPosition = temp;
             }
         }
@@ -70,17 +65,13 @@ public class prizeButton : MonoBehaviour {
             if (transform.localPosition.y <= y2)
             {
                 // サイズを0に
-                int tempNum1 = 0;
                 Vector3 temp2 = transform.localScale;
-                float temp3 = tempNum1;
-                temp2.y = temp3;
+                temp2.y = 0;
                 transform.localScale = temp2;
 
                 // 座標を下げる
-                float temp4 = y2;
                 Vector3 temp5 = transform.localPosition;
-                float temp6 = temp4;
-                temp5.y = temp6;
+                temp5.y = y2;
                 transform.localPosition = temp5;
 
                 swingFlag = false;
@@ -90,10 +81,8 @@ public class prizeButton : MonoBehaviour {
             if (transform.localPosition.y > y2)
             {
                 // y方向に下降（y値を小さく）
-                float time = transform.localPosition.y - (Time.deltaTime * speedOut);
                 Vector3 temp = transform.localPosition;
-                float temp3 = time;
-                temp.y = temp3;
+                temp.y = transform.localPosition.y - (Time.deltaTime * speedOut);
                 transform.localPosition = temp;
 
             }
@@ -118,57 +107,41 @@ public class prizeButton : MonoBehaviour {
         swingFlag = true;       // 起動済み
 
         // 横を1.02倍、縦を0.98倍
-        float num = width * 1.02f;
         Vector3 temp = transform.localScale;
-        float a = num;
-        temp.x = a;
+        temp.x = width * 1.02f;
         transform.localScale = temp;
-        float num2 = height * 0.98f;
         Vector3 temp2 = transform.localScale;
-        float a2 = num2;
-        temp2.y = a2;
+        temp2.y = height * 0.98f;
         transform.localScale = temp2;
 
         yield return new WaitForSeconds(0.2f);
 
         // 横を1.04倍、縦を0.96倍
-        float num3 = width * 1.04f;
         Vector3 temp3 = transform.localScale;
-        float a3 = num3;
-        temp3.x = a3;
+        temp3.x = width * 1.04f;
         transform.localScale = temp3;
-        float num4 = height * 0.96f;
         Vector3 temp4 = transform.localScale;
-        float a4 = num4;
-        temp4.y = a4;
+        temp4.y = height * 0.96f;
         transform.localScale = temp4;
 
         yield return new WaitForSeconds(0.2f);
 
         // 横を1.02倍、縦を0.98倍
-        float num5 = width * 1.02f;
         Vector3 temp5 = transform.localScale;
-        float a5 = num5;
-        temp5.x = a5;
+        temp5.x = width * 1.02f;
         transform.localScale = temp5;
-        float num6 = height * 0.98f;
         Vector3 temp6 = transform.localScale;
-        float a6 = num6;
-        temp6.y = a6;
+        temp6.y = height * 0.98f;
         transform.localScale = temp6;
 
         yield return new WaitForSeconds(0.2f);
 
         // 元の大きさに
-        float num7 = width * 1f;
         Vector3 temp7 = transform.localScale;
-        float a7 = num7;
-        temp7.x = a7;
+        temp7.x = width * 1f;
         transform.localScale = temp7;
-        float num8 = height * 1f;
         Vector3 temp8 = transform.localScale;
-        float a8 = num8;
-        temp8.y = a8;
+        temp8.y = height * 1f;
         transform.localScale = temp8;
 
         yield return new WaitForSeconds(0.2f);

@@ -47,86 +47,66 @@ public class prologueButton : MonoBehaviour {
             // 待機
             yield return new WaitForSeconds(0);
             // サイズを4に
-            int tempNum1 = 4;
             Vector3 temp2 = transform.localScale;
-            float temp3 = tempNum1;
-            temp2.y = temp3;
+            temp2.y = 4;
             transform.localScale = temp2;
 
             yield return new WaitForSeconds(0.01f);
             // 座標を下げる
-            float num1 = transform.localPosition.y - 2;
             Vector3 temp4 = transform.localPosition;
-            float temp5 = num1;
-            temp4.y = temp5;
+            temp4.y = transform.localPosition.y - 2;
             transform.localPosition = temp4;
 
             yield return new WaitForSeconds(0.01f);
             // 待機
             yield return new WaitForSeconds(0);
             // サイズを8に
-            int tempNum2 = 8;
             Vector3 temp12 = transform.localScale;
-            float temp13 = tempNum2;
-            temp12.y = temp13;
+            temp12.y = 8;
             transform.localScale = temp12;
 
             yield return new WaitForSeconds(0.01f);
             // 座標を下げる
-            float num2 = transform.localPosition.y - 2;
             Vector3 temp14 = transform.localPosition;
-            float temp15 = num2;
-            temp14.y = temp15;
+            temp14.y = transform.localPosition.y - 2;
             transform.localPosition = temp14;
 
             yield return new WaitForSeconds(0.01f);
             // 待機
             yield return new WaitForSeconds(0);
             // サイズを12に
-            int tempNum3 = 12;
             Vector3 temp22 = transform.localScale;
-            float temp23 = tempNum3;
-            temp22.y = temp23;
+            temp22.y = 12;
             transform.localScale = temp22;
 
             // 座標を下げる
-            float num3 = transform.localPosition.y - 2;
             Vector3 temp24 = transform.localPosition;
-            float temp25 = num3;
-            temp24.y = temp25;
+            temp24.y = transform.localPosition.y - 2;
             transform.localPosition = temp24;
 
             yield return new WaitForSeconds(0.01f);
             // 待機
             yield return new WaitForSeconds(0);
             // サイズを16に
-            int tempNum4 = 16;
             Vector3 temp32 = transform.localScale;
-            float temp33 = tempNum4;
-            temp32.y = temp33;
+            temp32.y = 16;
             transform.localScale = temp32;
             // 座標を下げる
-            float num4 = transform.localPosition.y - 2;
             Vector3 temp34 = transform.localPosition;
-            float temp35 = num4;
-            temp34.y = temp35;
+            temp34.y = transform.localPosition.y - 2;
             transform.localPosition = temp34;
 
             yield return new WaitForSeconds(0.01f);
             // 待機
             yield return new WaitForSeconds(0);
             // サイズを20に
-            int tempNum5 = 20;
             Vector3 temp42 = transform.localScale;
-            float temp43 = tempNum5;
-            temp42.y = temp43;
+            temp42.y = 20;
             transform.localScale = temp42;
 
             // 座標を下げる
-            float num5 = transform.localPosition.y - 2;
             Vector3 temp44 = transform.localPosition;
-            float temp45 = num5;
-            temp44.y = temp45;
+            temp44.y = transform.localPosition.y - 2;
             transform.localPosition = temp44;
         }   // 下に徐々に降りてくるここまで
         yield return new WaitForSeconds(0.01f);

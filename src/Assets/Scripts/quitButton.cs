@@ -19,19 +19,15 @@ public class quitButton : MonoBehaviour {
 
         // x座標を設定
         {
-            float num = x1;
             Vector3 temp = transform.localPosition;
-            float left = num;
-            temp.x = left;
+            temp.x = x1;
             transform.localPosition = temp;
         }
 
         // y座標を設定
         {
-            float num3 = y1;
             Vector3 temp2 = transform.localPosition;
-            float up = num3;
-            temp2.y = up;
+            temp2.y = y1;
             transform.localPosition = temp2;
         }
     }
@@ -45,19 +41,15 @@ public class quitButton : MonoBehaviour {
         if (gameMainScene.pause) {
             // y方向の大きさを元に戻す
             {
-                float num = height;
                 Vector3 temp = transform.localScale;
-                float a = num;
-                temp.y = a;
+                temp.y = height;
                 transform.localScale = temp;
             }
 
             // y方向に大きさに合わせて移動
             {
-                float num = y1;
                 Vector3 temp = transform.localPosition;
-                float a = num;
-                temp.y = a;
+                temp.y = y1;
                 transform.localPosition = temp;
             }
         }
@@ -65,18 +57,14 @@ public class quitButton : MonoBehaviour {
         // ゲームがpause中じゃなかったら
         else {
             // y方向を0に
-            float num = 0;
             Vector3 temp = transform.localScale;
-            float a = num;
-            temp.y = a;
+            temp.y = 0;
             transform.localScale = temp;
 
             // 元の位置へ移動
             {
-                int num2 = 500;
                 Vector3 temp2 = transform.localPosition;
-                float a2 = num2;
-                temp2.y = a2;
+                temp2.y = 500;
                 transform.localPosition = temp2;
             }
         }

@@ -37,10 +37,8 @@ public class buyConfirmationBox : MonoBehaviour
         width = transform.localScale.x;
         height = transform.localScale.y;
 
-        float x = x2;
-        transform.localPosition = new Vector3(x, transform.localPosition.y, transform.localPosition.z);
-        float y = y2;
-        transform.localPosition = new Vector3(transform.localPosition.x, y, transform.localPosition.z);
+        transform.localPosition = new Vector3(x2, transform.localPosition.y, transform.localPosition.z);
+        transform.localPosition = new Vector3(transform.localPosition.x, y2, transform.localPosition.z);
     }
 
     // Update is called once per frame
@@ -55,13 +53,11 @@ public class buyConfirmationBox : MonoBehaviour
 
             if (transform.localPosition.y >= y1)
             {
-                float z = y1;
-                transform.localPosition = new Vector3(transform.localPosition.x, z, transform.localPosition.z);
+                transform.localPosition = new Vector3(transform.localPosition.x, y1, transform.localPosition.z);
             }
             else if (transform.localPosition.y < y1)
             {
-                float x = transform.localPosition.y + Time.deltaTime * speedIn;
-                transform.localPosition = new Vector3(transform.localPosition.x, x, transform.localPosition.z);
+                transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y + Time.deltaTime * speedIn, transform.localPosition.z);
             }
         }
         else
@@ -69,18 +65,14 @@ public class buyConfirmationBox : MonoBehaviour
             charaUpdateFlag = false;
             if (transform.localPosition.y <= y2)
             {
-                int u = 0;
-                transform.localScale = new Vector3(u, transform.localScale.y, transform.localScale.z);
-                int v = 0;
-                transform.localScale = new Vector3(transform.localScale.x, v, transform.localScale.z);
-                float y = y2;
-                transform.localPosition = new Vector3(transform.localPosition.x, y, transform.localPosition.z);
+                transform.localScale = new Vector3(0, transform.localScale.y, transform.localScale.z);
+                transform.localScale = new Vector3(transform.localScale.x, 0, transform.localScale.z);
+                transform.localPosition = new Vector3(transform.localPosition.x, y2, transform.localPosition.z);
                 swingFlag = false;
             }
             else if (transform.localPosition.y > y2)
             {
-                float x = transform.localPosition.y - Time.deltaTime * speedOut;
-                transform.localPosition = new Vector3(transform.localPosition.x, x, transform.localPosition.z);
+                transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y - Time.deltaTime * speedOut, transform.localPosition.z);
             }
         }       
     }
@@ -88,28 +80,20 @@ public class buyConfirmationBox : MonoBehaviour
     public IEnumerator Swing()
     {
         swingFlag = true;
-        float x1 = width * 1.01f;
-        transform.localScale = new Vector3(x1, transform.localScale.y, transform.localScale.z);
-        float y1 = height * 0.99f;
-        transform.localScale = new Vector3(transform.localScale.x, y1, transform.localScale.z);
+        transform.localScale = new Vector3(width * 1.01f, transform.localScale.y, transform.localScale.z);
+        transform.localScale = new Vector3(transform.localScale.x, height * 0.99f, transform.localScale.z);
         yield return new WaitForSeconds(0.2f);
 
-        float x2 = width * 1.02f;
-        transform.localScale = new Vector3(x2, transform.localScale.y, transform.localScale.z);
-        float y2 = height * 0.98f;
-        transform.localScale = new Vector3(transform.localScale.x, y2, transform.localScale.z);
+        transform.localScale = new Vector3(width * 1.02f, transform.localScale.y, transform.localScale.z);
+        transform.localScale = new Vector3(transform.localScale.x, height * 0.98f, transform.localScale.z);
         yield return new WaitForSeconds(0.2f);
 
-        float x3 = width * 1.01f;
-        transform.localScale = new Vector3(x3, transform.localScale.y, transform.localScale.z);
-        float y3 = height * 0.99f;
-        transform.localScale = new Vector3(transform.localScale.x, y3, transform.localScale.z);
+        transform.localScale = new Vector3(width * 1.01f, transform.localScale.y, transform.localScale.z);
+        transform.localScale = new Vector3(transform.localScale.x, height * 0.99f, transform.localScale.z);
         yield return new WaitForSeconds(0.2f);
 
-        float x4 = width * 1f;
-        transform.localScale = new Vector3(x4, transform.localScale.y, transform.localScale.z);
-        float y4 = height * 1f;
-        transform.localScale = new Vector3(transform.localScale.x, y4, transform.localScale.z);
+        transform.localScale = new Vector3(width * 1f, transform.localScale.y, transform.localScale.z);
+        transform.localScale = new Vector3(transform.localScale.x, height * 1f, transform.localScale.z);
         yield return new WaitForSeconds(0.2f);
 
         swingFlag = false;

@@ -52,9 +52,8 @@ public class arrow1 : MonoBehaviour
                     touchBegan1 = (Vector3)controlScript.touchBegan1;
                     touchEnded1 = (Vector3)controlScript.touchEnded1;
                     movePower = (position1 - touchBegan1).magnitude * 0.7f;
-                    float def = (0.5f + movePower / 2);
                     Vector3 scale = transform.localScale;
-                    scale.y = def;
+                    scale.y = 0.5f + movePower / 2;
                     transform.localScale = scale;
                     moveDirection = (position1 - touchBegan1).normalized;
                     transform.localRotation = Quaternion.FromToRotation(Vector3.up, moveDirection);

@@ -52,9 +52,8 @@ public class arrow2 : MonoBehaviour
                     touchBegan2 = (Vector3)controlScript.touchBegan2;
                     touchEnded2 = (Vector3)controlScript.touchEnded2;
                     movePower = (position2 - touchBegan2).magnitude * 0.7f;
-                    float def = (0.5f + movePower / 2);
                     Vector3 scale = transform.localScale;
-                    scale.y = def;
+                    scale.y = 0.5f + movePower / 2;
                     transform.localScale = scale;
                     moveDirection = (position2 - touchBegan2).normalized;
                     transform.localRotation = Quaternion.FromToRotation(Vector3.up, moveDirection);

@@ -81,9 +81,8 @@ public class balloon : MonoBehaviour
             {
                 StartCoroutine(Swing());
             }
-            float nvr = transform.localPosition.y + Time.deltaTime * speedIn * scaleX;
             Vector3 pos = transform.localPosition;
-            pos.y = nvr;
+            pos.y = transform.localPosition.y + Time.deltaTime * speedIn * scaleX;
             transform.localPosition = pos;
         }
          else 

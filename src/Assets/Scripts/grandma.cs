@@ -6,22 +6,16 @@ public class grandma : MonoBehaviour
 {
 	public GameObject starCoin;
 	public virtual void Awake () {
-		float positionX = 5;
-		Transform transformRef = this.transform;
-		Vector3 localPositionRef = transformRef.localPosition;
-		localPositionRef.x = positionX;
+		Vector3 localPositionRef = this.transform.localPosition;
+		localPositionRef.x = 5;
 		this.transform.localPosition = localPositionRef;
 		
-		float positionY = 0;
-		transformRef = this.transform;
-		localPositionRef = transformRef.localPosition;
-		localPositionRef.y = positionY;
+		localPositionRef = this.transform.localPosition;
+		localPositionRef.y = 0;
 		this.transform.localPosition = localPositionRef;
 		
-		int positionZ = -1;
-		transformRef = this.transform;
-		localPositionRef = transformRef.localPosition;
-		localPositionRef.z = positionZ;
+		localPositionRef = this.transform.localPosition;
+		localPositionRef.z = -1;
 		this.transform.localPosition = localPositionRef;
 	}
 	

@@ -9,21 +9,17 @@ public class ready : MonoBehaviour
 
     public virtual void Start()
     {
-        int num = 0;
         Vector3 localPosition = transform.localPosition;
-        localPosition.x = num;
+        localPosition.x = 0;
         transform.localPosition = localPosition;
-        float num2 = -3.2f;
         localPosition = transform.localPosition;
-        localPosition.y = num2;
+        localPosition.y = -3.2f;
         transform.localPosition = localPosition;
-        int num6 = 8;
         Vector3 localScale = transform.localScale;
-        localScale.x = num6;
+        localScale.x = 8;
         transform.localScale = localScale;
-        int num9 = 8;
         localScale = transform.localScale;
-        localScale.y = num9;
+        localScale.y = 8;
         transform.localScale = localScale;
         StartCoroutine_Auto(Effect());
     }

@@ -12,11 +12,9 @@ public class charaTalkBoxCloud : MonoBehaviour {
 	public virtual void Update () {
 		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		if (gameMain.modeSelect == 1 && gameMain.gameScene == 4) {
-			int a = 1;
-			((Image)GetComponent(typeof(Image))).color = new Color(((Image)GetComponent(typeof(Image))).color.r, ((Image)GetComponent(typeof(Image))).color.g, ((Image)GetComponent(typeof(Image))).color.b, a);
+			((Image)GetComponent(typeof(Image))).color = new Color(((Image)GetComponent(typeof(Image))).color.r, ((Image)GetComponent(typeof(Image))).color.g, ((Image)GetComponent(typeof(Image))).color.b, 1);
 		} else {
-			int a = 0;
-			((Image)GetComponent(typeof(Image))).color = new Color(((Image)GetComponent(typeof(Image))).color.r, ((Image)GetComponent(typeof(Image))).color.g, ((Image)GetComponent(typeof(Image))).color.b, a);
+			((Image)GetComponent(typeof(Image))).color = new Color(((Image)GetComponent(typeof(Image))).color.r, ((Image)GetComponent(typeof(Image))).color.g, ((Image)GetComponent(typeof(Image))).color.b, 0);
 		}
 	}
 }

@@ -11,7 +11,7 @@ public class mode1Instruction : MonoBehaviour
 	public float x1;
 	public float width;
 	public float height;
-	public GameObject mnuControler;
+	public GameObject menuControler;
 	private int selfMenuNum = 1;
 	public mode1Instruction()
 	{
@@ -34,7 +34,7 @@ public class mode1Instruction : MonoBehaviour
 
 	public virtual void Update()
 	{
-		menuControler menuControler = (menuControler)this.mnuControler.GetComponent(typeof(menuControler));
+		menuControler menuControler = (menuControler)this.menuControler.GetComponent(typeof(menuControler));
 		if (menuControler.nextMenuNum != menuControler.currentMenuNum)
 		{
 			this.StartCoroutine_Auto(this.ChangePosition());
@@ -61,7 +61,7 @@ public class mode1Instruction : MonoBehaviour
 
 	public virtual IEnumerator ChangePosition()
 	{
-		menuControler menuControler = (menuControler)this.mnuControler.GetComponent(typeof(menuControler));
+		menuControler menuControler = (menuControler)this.menuControler.GetComponent(typeof(menuControler));
 		int nextMenuPosition = (this.selfMenuNum - menuControler.nextMenuNum) * this.menuDistance;
 		if (menuControler.nextMenuNum > menuControler.currentMenuNum)
 		{

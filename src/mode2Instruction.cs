@@ -9,7 +9,7 @@ public class mode2Instruction : MonoBehaviour
 	public float x1;
 	public float width;
 	public float height;
-	public GameObject mnuControler;
+	public GameObject menuControler;
 	private int selfMenuNum = 2;
 	public mode2Instruction()
 	{
@@ -32,7 +32,7 @@ public class mode2Instruction : MonoBehaviour
 
 	public virtual void Update()
 	{
-		menuControler menuControler = (menuControler)this.mnuControler.GetComponent(typeof(menuControler));
+		menuControler menuControler = (menuControler)this.menuControler.GetComponent(typeof(menuControler));
 		if (menuControler.nextMenuNum != menuControler.currentMenuNum)
 		{
 			this.ChangePosition();
@@ -59,7 +59,7 @@ public class mode2Instruction : MonoBehaviour
 
 	public virtual void ChangePosition()
 	{
-		menuControler menuControler = (menuControler)this.mnuControler.GetComponent(typeof(menuControler));
+		menuControler menuControler = (menuControler)this.menuControler.GetComponent(typeof(menuControler));
 		int nextMenuPosition = (this.selfMenuNum - menuControler.nextMenuNum) * this.menuDistance;
 		if (menuControler.nextMenuNum > menuControler.currentMenuNum)
 		{

@@ -14,7 +14,7 @@ public class mode3Instruction : MonoBehaviour {
 
     private int selfMenuNum;
 
-    public GameObject mnuControler;
+    public GameObject menuControler;
 
 
 
@@ -48,7 +48,7 @@ public class mode3Instruction : MonoBehaviour {
 
 
 
-        var menuControler =  mnuControler.GetComponent<menuControler>();
+        var menuControler =  this.menuControler.GetComponent<menuControler>();
         if(menuControler.nextMenuNum != menuControler.currentMenuNum)
         {
 
@@ -77,7 +77,7 @@ public class mode3Instruction : MonoBehaviour {
     }
 
     public virtual void ChangePosition () {
-        var menuControler =  mnuControler.GetComponent<menuControler>();
+        var menuControler =  this.menuControler.GetComponent<menuControler>();
 
        
          int x = (selfMenuNum - menuControler.nextMenuNum) * menuDistance;

@@ -14,7 +14,7 @@ public class mode4Instruction : MonoBehaviour {
 
     private int selfMenuNum;
 
-    public GameObject mnuControler;
+    public GameObject menuControler;
 
 
 
@@ -47,7 +47,7 @@ public class mode4Instruction : MonoBehaviour {
 
 
 
-        var menuControler =  mnuControler.GetComponent<menuControler>();
+        var menuControler =  this.menuControler.GetComponent<menuControler>();
         if(menuControler.nextMenuNum != menuControler.currentMenuNum)
         {
 
@@ -76,7 +76,7 @@ public class mode4Instruction : MonoBehaviour {
     }
 
     public virtual void ChangePosition () {
-        var menuControler =  mnuControler.GetComponent<menuControler>();
+        var menuControler =  this.menuControler.GetComponent<menuControler>();
 
        
          int x = (selfMenuNum - menuControler.nextMenuNum) * menuDistance;

@@ -100,7 +100,7 @@ public static class Scene
 		{"backBut", "BackButton"}, {"iMobileFuncs", "IMobileFunctions"}, {"c1", "Carten1"}, {"c2", "Carten2"},
 		{"cngeBGButton", "ChangeButtonBG"}, {"cngeButtonBG", "ChangeButtonBG"}, {"cngeButtonO", "ChangeButtonO"}, {"cngeButtonU", "ChangeButtonU"},
 		{"fasBG", "FashionBG"}, {"fasHeadU", "FashionHeadU"}, {"fasBodyU", "FashionBodyU"}, {"fasHeadO", "FashionHeadO"}, {"fasBodyO", "FashionBodyO"},
-		{"hlpControler", "HelpControler"}, {"tchButton", "TouchButton"}, {"tpSpot", "TapSpot"},
+		{"tchButton", "TouchButton"}, {"tpSpot", "TapSpot"},
 		{"gm", "Grandma"}, {"uk", "Unkle"}, {"doscoin", "StarCoin"}, {"effectManager.nokotta", "Ready"},
 		{"p1.loseSweatL", "LoseSweat1"}, {"p1.loseSweatR", "LoseSweat1"}, {"p2.loseSweatL", "LoseSweat2"}, {"p2.loseSweatR", "LoseSweat2"},
 		{"paku.shadowP1", "ShadowPaku"}, {"pero.shadowP1", "ShadowPero"}, {"partner.shadowP1", "ShadowPartner"},

@@ -9,7 +9,7 @@ public class help1 : MonoBehaviour {
 	public float x1;
 	public float width;	//画面の横サイズを取得
 	public float height;	//画面の縦サイズを取得
-	public GameObject hlpControler;
+	public GameObject helpControler;
 	private int selfMenuNum = 1;
 
 	public void Start(){
@@ -24,7 +24,7 @@ public class help1 : MonoBehaviour {
 	}
 
 	public void Update () {
-		helpControler controller = (helpControler)hlpControler.GetComponent (typeof(helpControler));	
+		helpControler controller = (helpControler)this.helpControler.GetComponent (typeof(helpControler));	
 		if (controller.nextMenuNum != controller.currentMenuNum)
 			StartCoroutine("ChangePosition");
 
@@ -39,7 +39,7 @@ public class help1 : MonoBehaviour {
 	}
 
 	public IEnumerator ChangePosition(){//目的の位置に移動する関数
-		helpControler helpControler = (helpControler)hlpControler.GetComponent (typeof(helpControler));
+		helpControler helpControler = (helpControler)this.helpControler.GetComponent (typeof(helpControler));
 		int nextMenuPosition = (selfMenuNum - helpControler.nextMenuNum) * menuDistance;
 
 		if (helpControler.nextMenuNum > helpControler.currentMenuNum) {//　画面切り替えのボタンが押下されたら

@@ -7,7 +7,7 @@ public class help2 : MonoBehaviour {
 	public float x1;
 	public float width;	//画面の横サイズを取得
 	public float height;	//画面の縦サイズを取得
-	public GameObject hlpControler;
+	public GameObject helpControler;
 	private int selfMenuNum = 2;
 
 	public void Start(){
@@ -22,7 +22,7 @@ public class help2 : MonoBehaviour {
 	}
 
 	public void Update () {
-		helpControler controller = (helpControler)hlpControler.GetComponent (typeof(helpControler));	
+		helpControler controller = (helpControler)this.helpControler.GetComponent (typeof(helpControler));	
 		if (controller.nextMenuNum != controller.currentMenuNum)
 			ChangePosition();
 
@@ -37,7 +37,7 @@ public class help2 : MonoBehaviour {
 	}
 
 	public void ChangePosition(){//目的の位置に移動する関数
-		helpControler controller = (helpControler)hlpControler.GetComponent (typeof(helpControler));
+		helpControler controller = (helpControler)this.helpControler.GetComponent (typeof(helpControler));
 		int menuPosition = (selfMenuNum - controller.nextMenuNum) * menuDistance;
 
 		if (controller.nextMenuNum > controller.currentMenuNum) {//　画面切り替えのボタンが押下されたら

@@ -76,9 +76,9 @@ public class p1 : MonoBehaviour
 	public virtual void Update()
 	{
 		bool touch = true;
-		gameMain gameMain = (gameMain)(object)mainCamera.GetComponent(typeof(gameMain));
-		shadow1 shadow = (shadow1)(object)shadowP1.GetComponent(typeof(shadow1));
-		effectManager effectManager = (effectManager)(object)effManager.GetComponent(typeof(effectManager));
+		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		shadow1 shadow = (shadow1)shadowP1.GetComponent(typeof(shadow1));
+		effectManager effectManager = (effectManager)effManager.GetComponent(typeof(effectManager));
 		Vector3 position = transform.localPosition;
 		position.x = shadow.transform.localPosition.x;
 		position.z = shadow.transform.localPosition.y / 10 - 1;
@@ -162,9 +162,9 @@ public class p1 : MonoBehaviour
 		sweatOn = false;
 		loseSweatOn = false;
 		actionFlag = false;
-		gameMain gameMain = (gameMain)(object)mainCamera.GetComponent(typeof(gameMain));
+		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		charaID = gameMain.charaID1;
-		charaData charaData = (charaData)(object)mainCamera.GetComponent(typeof(charaData));
+		charaData charaData = (charaData)mainCamera.GetComponent(typeof(charaData));
 		charaTotalScale = charaData.charaTotalScale[charaID];
 		charaTotalOffset = charaData.charaTotalOffset[charaID];
 		if (gameMain.gameScene == 8)
@@ -183,7 +183,7 @@ public class p1 : MonoBehaviour
 
 	public virtual void ChangeDirection()
 	{
-		arrow1 arrow = (arrow1)(object)arrowP1.GetComponent(typeof(arrow1));
+		arrow1 arrow = (arrow1)arrowP1.GetComponent(typeof(arrow1));
 		moveDirection = arrow.moveDirection.x;
 		movePower = arrow.movePower;
 		if (!(movePower <= 0.1f))
@@ -284,7 +284,7 @@ public class p1 : MonoBehaviour
 
 	public virtual IEnumerator WinAction()
 	{
-		shadow1 shadow = (shadow1)(object)shadowP1.GetComponent(typeof(shadow1));
+		shadow1 shadow = (shadow1)shadowP1.GetComponent(typeof(shadow1));
 		yield return new WaitForSeconds(0.1f);
 		for (int i = 0; i < 10; i++)
 		{
@@ -359,8 +359,8 @@ public class p1 : MonoBehaviour
 
 	public virtual void PiOn()
 	{
-		head1 head = (head1)(object)GameObject.Find("HeadP1").GetComponent(typeof(head1));
-		body1 body = (body1)(object)GameObject.Find("BodyP1").GetComponent(typeof(body1));
+		head1 head = (head1)GameObject.Find("HeadP1").GetComponent(typeof(head1));
+		body1 body = (body1)GameObject.Find("BodyP1").GetComponent(typeof(body1));
 		head.Unvisible();
 		body.Unvisible();
 		Vector3 position = transform.localPosition + new Vector3(0, 0.2f, 0);
@@ -370,8 +370,8 @@ public class p1 : MonoBehaviour
 
 	public virtual void PiOff()
 	{
-		head1 head = (head1)(object)GameObject.Find("HeadP1").GetComponent(typeof(head1));
-		body1 body = (body1)(object)GameObject.Find("BodyP1").GetComponent(typeof(body1));
+		head1 head = (head1)GameObject.Find("HeadP1").GetComponent(typeof(head1));
+		body1 body = (body1)GameObject.Find("BodyP1").GetComponent(typeof(body1));
 		head.Visible();
 		body.Visible();
 	}

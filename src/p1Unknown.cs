@@ -32,9 +32,9 @@ public class p1Unknown : MonoBehaviour
 
 	public virtual void CharaUpdate()
 	{
-		gameMain gameMain = (gameMain)(object)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
+		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 		charaID1 = gameMain.charaID1;
-		charaData charaData = (charaData)(object)GameObject.Find("Main Camera").GetComponent(typeof(charaData));
+		charaData charaData = (charaData)GameObject.Find("Main Camera").GetComponent(typeof(charaData));
 		int num = charaData.charaAvailable[charaID1];
 		Vector3 scale = transform.localScale;
 		Vector3 position = transform.localPosition;

@@ -41,7 +41,7 @@ public class body2 : MonoBehaviour
 
 	public void Update()
 	{
-		gameMain _component = (gameMain)(((object)mainCamera.GetComponent(typeof(gameMain))) as gameMain);
+		gameMain _component = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		if (!swingFlag && _component.matchStatus == 0)
 		{
 			StartCoroutine_Auto(BodySwing());
@@ -55,14 +55,14 @@ public class body2 : MonoBehaviour
 	public System.Collections.IEnumerator CharaUpdate()
 	{
 		int a = 0;
-		Color _color = ((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color;
+		Color _color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
 		float _a = (float)a;
 		Color _color2 = _color;
 		_color2.a = _a;
-		((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = _color2;
-		gameMain gameMain2 = (gameMain)(((object)mainCamera.GetComponent(typeof(gameMain))) as gameMain);
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = _color2;
+		gameMain gameMain2 = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		charaID2 = gameMain2.charaID2;
-		charaData charaData2 = (charaData)(((object)mainCamera.GetComponent(typeof(charaData))) as charaData);
+		charaData charaData2 = (charaData)mainCamera.GetComponent(typeof(charaData));
 		charaBodyType = charaData2.charaBodyType[charaID2];
 		charaBodyScale = charaData2.charaBodyScale[charaID2];
 		charaBodyOffset = charaData2.charaBodyOffset[charaID2];
@@ -81,62 +81,62 @@ public class body2 : MonoBehaviour
 		if (charaBodyType == 0)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies1");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[gameMain2.HiyokoFashionU];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[gameMain2.HiyokoFashionU];
 			showFashionPrevious = gameMain2.HiyokoFashionU;
 		}
 		else if (charaBodyType == -1)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies2");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[gameMain2.HiyokoFashionO];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[gameMain2.HiyokoFashionO];
 			showFashionPrevious = gameMain2.HiyokoFashionO;
 		}
 		else if (charaBodyType >= 1 && charaBodyType <= 16)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/EnemyBodies1");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[(charaBodyType - 1) % 16];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[(charaBodyType - 1) % 16];
 		}
 		else if (charaBodyType >= 17 && charaBodyType <= 32)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/EnemyBodies2");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[(charaBodyType - 1) % 16];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[(charaBodyType - 1) % 16];
 		}
 		else if (charaBodyType >= 33 && charaBodyType <= 48)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/EnemyBodies3");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[(charaBodyType - 1) % 16];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[(charaBodyType - 1) % 16];
 		}
 		else if (charaBodyType >= 49 && charaBodyType <= 64)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/EnemyBodies4");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[(charaBodyType - 1) % 16];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[(charaBodyType - 1) % 16];
 		}
 		else if (charaBodyType >= 65 && charaBodyType <= 80)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/EnemyBodies5");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[(charaBodyType - 1) % 16];
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[(charaBodyType - 1) % 16];
 		}
 		yield return new WaitForSeconds(0.02f);
 		int a2 = 1;
-		Color _color3 = ((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color;
+		Color _color3 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
 		float _a2 = (float)a2;
 		Color _color4 = _color3;
 		_color4.a = _a2;
-		((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = _color4;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = _color4;
 		if (gameMain2.modeSelect == 2 && gameMain2.gameScene == 4)
 		{
 			charaAvailable = charaData2.charaAvailable[charaID2];
 			if (charaAvailable == 1)
 			{
-				((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = new Color(1f, 1f, 1f);
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Color(1f, 1f, 1f);
 			}
 			else
 			{
-				((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = new Color(0f, 0f, 0f);
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Color(0f, 0f, 0f);
 			}
 		}
 		else
 		{
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = new Color(1f, 1f, 1f);
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Color(1f, 1f, 1f);
 			charaAvailable = 1;
 		}
 	}
@@ -203,7 +203,7 @@ public class body2 : MonoBehaviour
 	public void ShowSelect()
 	{
 		showSelectFlag = true;
-		charaData charaData2 = (charaData)(((object)mainCamera.GetComponent(typeof(charaData))) as charaData);
+		charaData charaData2 = (charaData)mainCamera.GetComponent(typeof(charaData));
 		int showFashion = UnityEngine.Random.Range(0, charaData2.fashionAvailableO.Length);
 		if (charaData2.fashionAvailableO[showFashion] == 1 && showFashion != showFashionPrevious)
 		{
@@ -220,8 +220,8 @@ public class body2 : MonoBehaviour
 	public System.Collections.IEnumerator ShowChange()
 	{
 		showChangeFlag = true;
-		gameMain gameMain2 = (gameMain)(((object)mainCamera.GetComponent(typeof(gameMain))) as gameMain);
-		carten2 curtain = (carten2)(((object)c2.GetComponent(typeof(carten2))) as carten2);
+		gameMain gameMain2 = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		carten2 curtain = (carten2)c2.GetComponent(typeof(carten2));
 		if (gameMain2.gameScene == 9)
 		{
 			StartCoroutine_Auto(curtain.Extend());
@@ -230,8 +230,8 @@ public class body2 : MonoBehaviour
 		if (gameMain2.gameScene == 9)
 		{
 			selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies2");
-			((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).sprite = selfSprite[showFashion];
-			head2 head = (head2)(((object)GameObject.Find("HeadP2").GetComponent(typeof(head2))) as head2);
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = selfSprite[showFashion];
+			head2 head = (head2)GameObject.Find("HeadP2").GetComponent(typeof(head2));
 			head.ShowChange();
 			showFashionPrevious = showFashion;
 			yield return new WaitForSeconds(5f);
@@ -242,21 +242,21 @@ public class body2 : MonoBehaviour
 	public void Visible()
 	{
 		int a = 1;
-		Color _color = ((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color;
+		Color _color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
 		float _a = (float)a;
 		Color _color2 = _color;
 		_color2.a = _a;
-		((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = _color2;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = _color2;
 	}
 
 	public void Unvisible()
 	{
 		int a = 0;
-		Color _color = ((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color;
+		Color _color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
 		float _a = (float)a;
 		Color _color2 = _color;
 		_color2.a = _a;
-		((SpriteRenderer)(((object)GetComponent(typeof(SpriteRenderer))) as SpriteRenderer)).color = _color2;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = _color2;
 	}
 
 	public void Main()

@@ -144,8 +144,8 @@ public class moreButton : MonoBehaviour {
         /*
                 シェア
         */
-        var x = ( (fade) GameObject.Find("FadeWhite").GetComponent(typeof(fade)) );
-        StartCoroutine(x.Fade());
+        var fadeWhite = ( (fade) GameObject.Find("FadeWhite").GetComponent(typeof(fade)) );
+        StartCoroutine(fadeWhite.Fade());
 
 
         var main = ( (gameMain) mainCamera.GetComponent(typeof(gameMain)) );

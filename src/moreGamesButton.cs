@@ -21,8 +21,8 @@ public class moreGamesButton : MonoBehaviour {
     public virtual void OnClickButton () {
         AudioSource audio = this.GetComponent<AudioSource>();
         audio.Play();
-        var x = ( (fade) GameObject.Find("FadeWhite").GetComponent(typeof(fade)) );
-        StartCoroutine(x.Fade());
+        var fadeWhite = ( (fade) GameObject.Find("FadeWhite").GetComponent(typeof(fade)) );
+        StartCoroutine(fadeWhite.Fade());
         StartCoroutine(ChangeScene());
     }
     

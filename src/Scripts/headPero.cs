@@ -89,9 +89,9 @@ public class headPero : MonoBehaviour {
 		yield return new WaitForSeconds(0.02F);
 
 		//head表示
-		int color2 = 1;
+		int alpha = 1;
 		Color color3 = GetComponent<SpriteRenderer>().color;
-		color3.a = color2;
+		color3.a = alpha;
 		GetComponent<SpriteRenderer>().color = color3;
 
 		charaAvailable = charaData.charaAvailable [charaID1];

@@ -20,8 +20,8 @@ public class heart : MonoBehaviour {
 	}
 
 	public void In(){//土俵に入っていくときの挙動
-		GameObject parent = GameObject.Find("Dohyou");
-		Vector3 distance = (parent.transform.localPosition + new Vector3(randX,randY,0) - transform.localPosition);
+		GameObject dohyou = GameObject.Find("Dohyou");
+		Vector3 distance = (dohyou.transform.localPosition + new Vector3(randX,randY,0) - transform.localPosition);
 		float magnitude = distance.magnitude;
 		Vector3 direction = distance / magnitude;
 
@@ -30,33 +30,33 @@ public class heart : MonoBehaviour {
 
 	public IEnumerator Fade(){
 		yield return new WaitForSeconds(0.6F);
-		float color1 = 0.9f;
+		float alpha = 0.9f;
 		Color color2 = GetComponent<SpriteRenderer>().color;
-		color2.a = color1;
+		color2.a = alpha;
 		GetComponent<SpriteRenderer>().color = color2;
 		yield return new WaitForSeconds(0.2F);
 
-		color1 = 0.7f;
+		alpha = 0.7f;
 		color2 = GetComponent<SpriteRenderer>().color;
-		color2.a = color1;
+		color2.a = alpha;
 		GetComponent<SpriteRenderer>().color = color2;
 		yield return new WaitForSeconds(0.2F);
 
-		color1 = 0.5f;
+		alpha = 0.5f;
 		color2 = GetComponent<SpriteRenderer>().color;
-		color2.a = color1;
+		color2.a = alpha;
 		GetComponent<SpriteRenderer>().color = color2;
 		yield return new WaitForSeconds(0.2F);
 
-		color1 = 0.3f;
+		alpha = 0.3f;
 		color2 = GetComponent<SpriteRenderer>().color;
-		color2.a = color1;
+		color2.a = alpha;
 		GetComponent<SpriteRenderer>().color = color2;
 		yield return new WaitForSeconds(0.2F);
 
-		color1 = 0.1f;
+		alpha = 0.1f;
 		color2 = GetComponent<SpriteRenderer>().color;
-		color2.a = color1;
+		color2.a = alpha;
 		GetComponent<SpriteRenderer>().color = color2;
 		yield return new WaitForSeconds(0.2F);
 

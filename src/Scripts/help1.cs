@@ -45,8 +45,8 @@ public class help1 : MonoBehaviour {
 		if (helpControler.nextMenuNum > helpControler.currentMenuNum) {//　画面切り替えのボタンが押下されたら
 
 			if (transform.localPosition.x > nextMenuPosition) {
-				float scale = transform.localPosition.x - Time.deltaTime *speed;	//計算
-				transform.localPosition = new Vector3 (scale, transform.localPosition.y, transform.localPosition.z); //移動	
+				float x = transform.localPosition.x - Time.deltaTime *speed;	//計算
+				transform.localPosition = new Vector3 (x, transform.localPosition.y, transform.localPosition.z); //移動	
 			} else if (transform.localPosition.x <= nextMenuPosition) {	//Xの位置が移動距離以下なら
 				int x1 = nextMenuPosition;
 				transform.localPosition = new Vector3 (x1, transform.localPosition.y, transform.localPosition.z);//移動す
@@ -58,8 +58,8 @@ public class help1 : MonoBehaviour {
 		} else if (helpControler.nextMenuNum < helpControler.currentMenuNum) {	//次の画面が現在の画面より小さい場合
 
 			if (transform.localPosition.x < nextMenuPosition) {	//Xの位置が移動距離以下なら
-				float scale = transform.localPosition.x + Time.deltaTime *speed;	//計算
-				transform.localPosition = new Vector3 (scale, transform.localPosition.y, transform.localPosition.z); //移動	
+				float x = transform.localPosition.x + Time.deltaTime *speed;	//計算
+				transform.localPosition = new Vector3 (x, transform.localPosition.y, transform.localPosition.z); //移動	
 			} else if (transform.localPosition.x >= nextMenuPosition) {
 				int x1 = nextMenuPosition;
 				transform.localPosition = new Vector3 (x1, transform.localPosition.y, transform.localPosition.z);//移動す

@@ -43,8 +43,8 @@ public class help2 : MonoBehaviour {
 		if (controller.nextMenuNum > controller.currentMenuNum) {//　画面切り替えのボタンが押下されたら
 
 			if (transform.localPosition.x > menuPosition) {
-				float scale = transform.localPosition.x - Time.deltaTime *speed;	//計算
-				transform.localPosition = new Vector3 (scale, transform.localPosition.y, transform.localPosition.z); //移動	
+				float x = transform.localPosition.x - Time.deltaTime *speed;	//計算
+				transform.localPosition = new Vector3 (x, transform.localPosition.y, transform.localPosition.z); //移動	
 			} else if (transform.localPosition.x <= menuPosition) {	//Xの位置が移動距離以下なら
 				int x1 = menuPosition;
 				transform.localPosition = new Vector3 (x1, transform.localPosition.y, transform.localPosition.z);//移動す
@@ -54,8 +54,8 @@ public class help2 : MonoBehaviour {
 		} else if (controller.nextMenuNum < controller.currentMenuNum) {	//次の画面が現在の画面より小さい場合
 
 			if (transform.localPosition.x < menuPosition) {	//Xの位置が移動距離以下なら
-				float scale = transform.localPosition.x + Time.deltaTime *speed;	//計算
-				transform.localPosition = new Vector3 (scale, transform.localPosition.y, transform.localPosition.z); //移動	
+				float x = transform.localPosition.x + Time.deltaTime *speed;	//計算
+				transform.localPosition = new Vector3 (x, transform.localPosition.y, transform.localPosition.z); //移動	
 			} else if (transform.localPosition.x >= menuPosition) {
 				int x1 = menuPosition;
 				transform.localPosition = new Vector3 (x1, transform.localPosition.y, transform.localPosition.z);//移動す

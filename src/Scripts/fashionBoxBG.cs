@@ -29,8 +29,7 @@ public class fashionBoxBG : MonoBehaviour
         speedOut = 1600;
         width = transform.localScale.x;
         height = transform.localScale.y;
-        var x = y2;
-        var tempPosition = transform.localPosition;tempPosition.y=x;transform.localPosition=tempPosition;
+        var tempPosition = transform.localPosition;tempPosition.y=y2;transform.localPosition=tempPosition;
     }
     
     public virtual void Update ()
@@ -42,54 +41,40 @@ public class fashionBoxBG : MonoBehaviour
                 StartCoroutine(this.Swing());
             if (transform.localPosition.y <= y1)
             {
-                var x = y1;
-                var tempPosition2 = transform.localPosition;tempPosition2.y=x;transform.localPosition=tempPosition2;
+                var tempPosition = transform.localPosition;tempPosition.y=y1;transform.localPosition=tempPosition;
             }
             else if (transform.localPosition.y > y1)
             {
-                var x6 = transform.localPosition.y - Time.deltaTime * speedIn;
-                var tempPosition3 = transform.localPosition;tempPosition3.y=x6;transform.localPosition=tempPosition3;
+                var tempPosition = transform.localPosition;tempPosition.y=transform.localPosition.y - Time.deltaTime * speedIn;transform.localPosition=tempPosition;
             }
         }
         else if (transform.localPosition.y >= y2)
         {
-            var x7 = 0;
-            var tempPosition4 = transform.localScale;tempPosition4.x=x7;transform.localScale=tempPosition4;
-            var x8 = 0;
-            var tempPosition5 = transform.localScale;tempPosition5.y=x8;transform.localScale=tempPosition5;
-            var x9 = y2;
-            var tempPosition6 = transform.localPosition;tempPosition6.y=x9;transform.localPosition=tempPosition6;
+            var tempScale = transform.localScale;tempScale.x=0;transform.localScale=tempScale;
+            tempScale = transform.localScale;tempScale.y=0;transform.localScale=tempScale;
+            var tempPosition = transform.localPosition;tempPosition.y=y2;transform.localPosition=tempPosition;
             this.swingFlag = false;
         }
         else if (transform.localPosition.y < y2)
         {
-            var x10 = transform.localPosition.y + Time.deltaTime * speedOut;
-            var tempPosition7 = transform.localPosition;tempPosition7.y=x10;transform.localPosition=tempPosition7;
+            var tempPosition = transform.localPosition;tempPosition.y=transform.localPosition.y + Time.deltaTime * speedOut;transform.localPosition=tempPosition;
         }
     }
     
     public virtual IEnumerator Swing ()
     {
         swingFlag = true;
-        var x = width * 1.01f;
-        var tempPosition8 = transform.localScale;tempPosition8.x=x;transform.localScale=tempPosition8;
-        var y = height * 0.99f;
-        var tempPosition9 = transform.localScale;tempPosition9.y=y;transform.localScale=tempPosition9;
+        var tempScale = transform.localScale;tempScale.x=width * 1.01f;transform.localScale=tempScale;
+        tempScale = transform.localScale;tempScale.y=height * 0.99f;transform.localScale=tempScale;
         yield return new WaitForSeconds(0.2f);
-        var x11 = width * 1.02f;
-        var tempPosition10 = transform.localScale;tempPosition10.x=x11;transform.localScale=tempPosition10;
-        var x12 = height * 0.98f;
-        var tempPosition11 = transform.localScale;tempPosition11.y=x12;transform.localScale=tempPosition11;
+        tempScale = transform.localScale;tempScale.x=width * 1.02f;transform.localScale=tempScale;
+        tempScale = transform.localScale;tempScale.y=height * 0.98f;transform.localScale=tempScale;
         yield return new WaitForSeconds(0.2f);
-        var x13 = width * 1.01f;
-        var tempPosition12 = transform.localScale;tempPosition12.x=x13;transform.localScale=tempPosition12;
-        var x14 = height * 0.99f;
-        var tempPosition13 = transform.localScale;tempPosition13.y=x14;transform.localScale=tempPosition13;
+        tempScale = transform.localScale;tempScale.x=width * 1.01f;transform.localScale=tempScale;
+        tempScale = transform.localScale;tempScale.y=height * 0.99f;transform.localScale=tempScale;
         yield return new WaitForSeconds(0.2f);
-        var x15 = width * 1;
-        var tempPosition14 = transform.localScale;tempPosition14.x=x15;transform.localScale=tempPosition14;
-        var x16 = height * 1;
-        var tempPosition15 = transform.localScale;tempPosition15.y=x16;transform.localScale=tempPosition15;
+        tempScale = transform.localScale;tempScale.x=width * 1;transform.localScale=tempScale;
+        tempScale = transform.localScale;tempScale.y=height * 1;transform.localScale=tempScale;
         yield return new WaitForSeconds(0.2f);
         this.swingFlag = false;
     }

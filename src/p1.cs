@@ -233,9 +233,8 @@ public class p1 : MonoBehaviour
 		{
 			if (!(transform.localPosition.x >= 0))
 			{
-				float num = 0.7f;
 				Quaternion localRotation = transform.localRotation;
-				localRotation.z = num;
+				localRotation.z = 0.7f;
 				transform.localRotation = localRotation;
 				yield return new WaitForSeconds(0.5f);
 				UnityEngine.Object.Instantiate(loseSweatR, transform.position, angle);
@@ -246,9 +245,8 @@ public class p1 : MonoBehaviour
 		{
 			if (!(transform.localPosition.x < 0))
 			{
-				float num2 = -0.7f;
 				Quaternion localRotation2 = transform.localRotation;
-				localRotation2.z = num2;
+				localRotation2.z = -0.7f;
 				transform.localRotation = localRotation2;
 				yield return new WaitForSeconds(0.5f);
 				UnityEngine.Object.Instantiate(loseSweatL, transform.position, angle);
@@ -259,9 +257,8 @@ public class p1 : MonoBehaviour
 		{
 			if (!(transform.localPosition.x >= 0))
 			{
-				float num3 = 0.7f;
 				Quaternion localRotation3 = transform.localRotation;
-				localRotation3.z = num3;
+				localRotation3.z = 0.7f;
 				transform.localRotation = localRotation3;
 				yield return new WaitForSeconds(0.5f);
 				UnityEngine.Object.Instantiate(loseSweatL, transform.position, angle);
@@ -272,9 +269,8 @@ public class p1 : MonoBehaviour
 		{
 			if (!(transform.localPosition.x < 0))
 			{
-				float num4 = -0.7f;
 				Quaternion localRotation4 = transform.localRotation;
-				localRotation4.z = num4;
+				localRotation4.z = -0.7f;
 				transform.localRotation = localRotation4;
 				yield return new WaitForSeconds(0.5f);
 				UnityEngine.Object.Instantiate(loseSweatR, transform.position, angle);

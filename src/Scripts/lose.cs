@@ -9,7 +9,7 @@ public class lose : UnityEngine.MonoBehaviour
 	{
 		float startHeight = 3.2f;
 		UnityEngine.Vector3 position = base.transform.localPosition;
-		position.y =(float) startHeight;
+		position.y = startHeight;
 		base.transform.localPosition = position;
 		int startScaleX = 1;
 		UnityEngine.Vector3 scaleX = base.transform.localScale;

@@ -10,7 +10,6 @@ public class mode4Instruction : MonoBehaviour {
     public float height;
 
 
-//新規フィールド
 
     private int selfMenuNum;
 

@@ -46,7 +46,7 @@ public class moreButton : MonoBehaviour {
     public virtual void Update () {
 
 
-        //locałScaleのSwingはIEnuIEnumeratorで無理やり実装
+        //localScaleのSwingはIEnumeratorで無理やり実装
 
 
         var main = mainCamera.GetComponent<gameMain>();

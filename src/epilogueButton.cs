@@ -15,8 +15,8 @@ public class epilogueButton : MonoBehaviour {
 
 
 	new public virtual void OnClickButton () {
-		var music = GetComponent<AudioSource>();
-		music.Play();
+		var clickSound = GetComponent<AudioSource>();
+		clickSound.Play();
 
 		var gm = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 

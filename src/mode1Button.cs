@@ -21,8 +21,8 @@ public class mode1Button : MonoBehaviour
 
 	public virtual void OnClickButton()
 	{
-		AudioSource component = this.GetComponent<AudioSource>();
-		component.Play();
+		AudioSource clickSound = this.GetComponent<AudioSource>();
+		clickSound.Play();
 		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 		if (!this.buttonFlag)
 		{

@@ -21,8 +21,8 @@ public class mode2Button : MonoBehaviour
 
 	public virtual void OnClickButton()
 	{
-		AudioSource component = this.GetComponent<AudioSource>();
-		component.Play();
+		AudioSource clickSound = this.GetComponent<AudioSource>();
+		clickSound.Play();
 		if (!this.buttonFlag)
 		{
 			this.StartCoroutine_Auto(this.ChangeScene());

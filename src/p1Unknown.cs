@@ -35,10 +35,10 @@ public class p1Unknown : MonoBehaviour
 		gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 		charaID1 = gameMain.charaID1;
 		charaData charaData = (charaData)GameObject.Find("Main Camera").GetComponent(typeof(charaData));
-		int num = charaData.charaAvailable[charaID1];
+		int charaAvailable = charaData.charaAvailable[charaID1];
 		Vector3 scale = transform.localScale;
 		Vector3 position = transform.localPosition;
-		if (gameMain.modeSelect == 2 && charaID1 >= 51 && num == 0)
+		if (gameMain.modeSelect == 2 && charaID1 >= 51 && charaAvailable == 0)
 		{
 			scale.x = width;
 			scale.y = height;

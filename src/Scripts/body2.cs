@@ -41,12 +41,12 @@ public class body2 : MonoBehaviour
 
 	public void Update()
 	{
-		gameMain _component = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (!swingFlag && _component.matchStatus == 0)
+		gameMain gameMain2 = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		if (!swingFlag && gameMain2.matchStatus == 0)
 		{
 			StartCoroutine_Auto(BodySwing());
 		}
-		if (_component.gameScene == 9 && !showSelectFlag && !showChangeFlag)
+		if (gameMain2.gameScene == 9 && !showSelectFlag && !showChangeFlag)
 		{
 			ShowSelect();
 		}

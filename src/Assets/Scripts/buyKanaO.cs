@@ -6,7 +6,7 @@ public class buyKanaO : MonoBehaviour {
 	public float height;
 	public GameObject mainCamera;
 	public GameObject fasHeadO;
-	public GameObject cngeButtonO;
+	public GameObject changeButtonO;
 
 	void Start() {
 		width = transform.localScale.x;

@@ -6,7 +6,7 @@ public class buyKanaU : MonoBehaviour {
 	public float height;
 	public GameObject mainCamera;
 	public GameObject fasBodyU;
-	public GameObject cngeButtonU;
+	public GameObject changeButtonU;
 
 	void Start() {
 		width = transform.localScale.x;

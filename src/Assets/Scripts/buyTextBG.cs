@@ -6,7 +6,7 @@ public class buyTextBG : MonoBehaviour {
 	public float height;
 	public GameObject mainCamera;
 	public GameObject fasBG;
-	public GameObject cngeButtonBG;
+	public GameObject changeButtonBG;
 
 	void Start() {
 		width = transform.localScale.x;

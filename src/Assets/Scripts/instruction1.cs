@@ -20,9 +20,9 @@ public class instruction1 : MonoBehaviour{
 	public void Update()
 	{
 		//현재 scene을 가져온다.
-		gameMain terrain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		gameMain cameraControl = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 
-		if(terrain.gameScene == 19){
+		if(cameraControl.gameScene == 19){
 			transform.localPosition = new Vector3(transform.localPosition.x,y1,transform.localPosition.z);
 			transform.localScale = new Vector3(width, transform.localScale.y,transform.localScale.z);
 			transform.localScale = new Vector3(transform.localScale.x, height, transform.localScale.z);

@@ -17,9 +17,9 @@ public class instructionArrow2 : MonoBehaviour{
 	public void Update () {
 		transform.localScale = new Vector3 (width, transform.localScale.y,transform.localScale.z);
 		
-		gameMain terrain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
+		gameMain cameraControl = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		
-		if(terrain.gameScene == 20){
+		if(cameraControl.gameScene == 20){
 			transform.localScale = new Vector3(width, transform.localScale.y,transform.localScale.z);
 		}
 		else{

@@ -57,7 +57,7 @@ public class resumeButton : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		gameMain mainCameraScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		mainCameraScript.pause = false;

@@ -132,7 +132,7 @@ public class sbgBanner : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		fade fadeControl = (fade)GameObject.Find("FadeWhite").GetComponent(typeof(fade));
 		StartCoroutine(fadeControl.Fade());

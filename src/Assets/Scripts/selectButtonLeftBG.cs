@@ -15,7 +15,7 @@ public class selectButtonLeftBG : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		fashionBG fasBGControl = (fashionBG)fasBG.GetComponent(typeof(fashionBG));
 		if (fasBGControl.selfID > 0)

@@ -17,7 +17,7 @@ public class selectButtonLeftU : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		fashionHeadU fasHeadUControl = (fashionHeadU)fasHeadU.GetComponent(typeof(fashionHeadU));
 		fashionBodyU fasBodyUControl = (fashionBodyU)fasBodyU.GetComponent(typeof(fashionBodyU));

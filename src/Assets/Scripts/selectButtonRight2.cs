@@ -15,7 +15,7 @@ public class selectButtonRight2 : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		gameMain mainCameraScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		if (mainCameraScript.charaID2 > 0)

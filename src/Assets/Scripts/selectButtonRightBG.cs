@@ -15,7 +15,7 @@ public class selectButtonRightBG : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		fashionBG fasBGControl = (fashionBG)fasBG.GetComponent(typeof(fashionBG));
 		charaData charaDataControl = (charaData)mainCamera.GetComponent(typeof(charaData));

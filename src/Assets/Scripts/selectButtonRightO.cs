@@ -17,7 +17,7 @@ public class selectButtonRightO : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		fashionHeadO fasHeadOControl = (fashionHeadO)fasHeadO.GetComponent(typeof(fashionHeadO));
 		fashionBodyO fasBodyOControl = (fashionBodyO)fasBodyO.GetComponent(typeof(fashionBodyO));

@@ -13,7 +13,7 @@ public class selectHelpButtonRight : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		helpControler helperControl = (helpControler)GameObject.Find("HelpControler").GetComponent(typeof(helpControler));
 		if (helperControl.currentMenuNum < helperControl.maxMenuNum)

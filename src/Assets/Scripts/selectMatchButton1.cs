@@ -45,7 +45,7 @@ public class selectMatchButton1 : MonoBehaviour
 
 	public void OnClickButton()
 	{
-		AudioSource audio = (AudioSource)GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		audio.Play();
 		StartCoroutine(ChangeScene());
 	}

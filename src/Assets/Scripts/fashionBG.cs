@@ -45,8 +45,7 @@ public class fashionBG : MonoBehaviour
     
     public virtual IEnumerator  CharaUpdate (){
         gameMain gameMain = GameObject.Find("Main Camera").GetComponent(typeof(gameMain)) as gameMain;
-        var rImageAlpha = 0;
-        Color tempColor = GetComponent<Image>().color;tempColor.a=rImageAlpha;GetComponent<Image>().color=tempColor;
+        Color tempColor = GetComponent<Image>().color;tempColor.a=0;GetComponent<Image>().color=tempColor;
         if (selfID == 0)GetComponent<Image>().sprite=selfSprite1;
         else if (selfID == 1)GetComponent<Image>().sprite=selfSprite2;
         else if (selfID == 2)GetComponent<Image>().sprite=selfSprite3;
@@ -56,8 +55,7 @@ public class fashionBG : MonoBehaviour
         else if (selfID == 6)GetComponent<Image>().sprite=selfSprite7;
         else if (selfID == 7)GetComponent<Image>().sprite=selfSprite8;
         yield return new WaitForSeconds (0.02f);
-        var rImageAlpha2 = 1;
-        Color tempColor2 = GetComponent<Image>().color;tempColor2.a=rImageAlpha2;GetComponent<Image>().color=tempColor2;
+        Color tempColor2 = GetComponent<Image>().color;tempColor2.a=1;GetComponent<Image>().color=tempColor2;
         fashionNameBG fashionNameBG = GameObject.Find("FashionNameBG").GetComponent(typeof(fashionNameBG)) as fashionNameBG;
         fashionNameBG.CharaUpdate ();
         fashionPageBG fashionPageBG = GameObject.Find("FashionPageBG").GetComponent(typeof(fashionPageBG)) as fashionPageBG;

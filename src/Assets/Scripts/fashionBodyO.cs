@@ -29,13 +29,11 @@ public class fashionBodyO : MonoBehaviour
     }
     
     public virtual IEnumerator  CharaUpdate (){
-        var rImageAlpha = 0;
-        Color tempColor = GetComponent<Image>().color;tempColor.a=rImageAlpha;GetComponent<Image>().color=tempColor;
+        Color tempColor = GetComponent<Image>().color;tempColor.a=0;GetComponent<Image>().color=tempColor;
         selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies2");
         GetComponent<Image>().sprite=selfSprite[selfID];
         yield return new WaitForSeconds (0.02f);
-        var rImageAlpha2 = 1;
-        Color tempColor2 = GetComponent<Image>().color;tempColor2.a=rImageAlpha2;GetComponent<Image>().color=tempColor2;
+        Color tempColor2 = GetComponent<Image>().color;tempColor2.a=1;GetComponent<Image>().color=tempColor2;
         fashionNameO fashionNameO = GameObject.Find("FashionNameO").GetComponent(typeof(fashionNameO)) as fashionNameO;
         fashionNameO.CharaUpdate ();
         fashionAbilityO fashionAbilityO = GameObject.Find("FashionAbilityO").GetComponent(typeof(fashionAbilityO)) as fashionAbilityO;

@@ -25,9 +25,8 @@ public class fashionHead : MonoBehaviour {
 	}
 
 	public IEnumerator CharaUpdate () {
-		int opaque = 0;
 		Color tmp = ((Image)GetComponent (typeof(Image))).color;
-		tmp.a = opaque;
+		tmp.a = 0;
 		((Image)GetComponent (typeof(Image))).color = tmp;
 
 		selfSprite = Resources.LoadAll<Sprite> ("Sprites/HiyokoHeads1");
@@ -36,9 +35,8 @@ public class fashionHead : MonoBehaviour {
 
 		yield return new WaitForSeconds(0.02f);
 
-		int opaque2 = 1;
 		Color tmp2 = ((Image)GetComponent (typeof(Image))).color;
-		tmp2.a = opaque2;
+		tmp2.a = 1;
 		((Image)GetComponent (typeof(Image))).color = tmp2;
 	
 	}

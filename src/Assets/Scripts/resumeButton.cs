@@ -29,28 +29,23 @@ public class resumeButton : MonoBehaviour
 
 	public void Update()
 	{
-		bool pauseFlag = true;
 		gameMain mainCameraScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (mainCameraScript.pause == pauseFlag)
+		if (mainCameraScript.pause)
 		{
-			float fTemp1 = height;
 			Vector3 v3Temp1 = base.transform.localScale;
-			v3Temp1.y = fTemp1;
+			v3Temp1.y = height;
 			base.transform.localScale = v3Temp1;
-			float fTemp2 = y1;
 			Vector3 v3Temp2 = base.transform.localPosition;
-			v3Temp2.y = fTemp2;
+			v3Temp2.y = y1;
 			base.transform.localPosition = v3Temp2;
 		}
 		else
 		{
-			int iTemp1 = 0;
 			Vector3 v3Temp3 = base.transform.localScale;
-			v3Temp3.y = iTemp1;
+			v3Temp3.y = 0;
 			base.transform.localScale = v3Temp3;
-			int iTemp2 = 500;
 			Vector3 v3Temp4 = base.transform.localPosition;
-			v3Temp4.y = iTemp2;
+			v3Temp4.y = 500;
 			base.transform.localPosition = v3Temp4;
 		}
 	}

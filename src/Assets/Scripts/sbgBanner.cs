@@ -40,27 +40,23 @@ public class sbgBanner : MonoBehaviour
 		speedOut = 800;
 		width = base.transform.localScale.x;
 		height = base.transform.localScale.y;
-		float fTemp1 = y2;
 		Vector3 v3Temp1 = base.transform.localPosition;
-		v3Temp1.y = fTemp1;
+		v3Temp1.y = y2;
 		base.transform.localPosition = v3Temp1;
 	}
 
 	public void Update()
 	{
-		bool omakeFlag = true;
 		gameMain mainCameraScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (mainCameraScript.omakeFlag == omakeFlag)
+		if (mainCameraScript.omakeFlag)
 		{
 			if (mainCameraScript.gameScene == 18 || mainCameraScript.gameScene == 22 || mainCameraScript.gameScene == 23)
 			{
-				float fTemp1 = width;
 				Vector3 v3Temp1 = base.transform.localScale;
-				v3Temp1.x = fTemp1;
+				v3Temp1.x = width;
 				base.transform.localScale = v3Temp1;
-				float fTemp2 = height;
 				Vector3 v3Temp2 = base.transform.localScale;
-				v3Temp2.y = fTemp2;
+				v3Temp2.y = height;
 				base.transform.localScale = v3Temp2;
 				if (!animeFlag)
 				{
@@ -68,64 +64,54 @@ public class sbgBanner : MonoBehaviour
 				}
 				if (base.transform.localPosition.y >= y1)
 				{
-					float fTemp3 = y1;
 					Vector3 v3Temp3 = base.transform.localPosition;
-					v3Temp3.y = fTemp3;
+					v3Temp3.y = y1;
 					base.transform.localPosition = v3Temp3;
 				}
 				else if (base.transform.localPosition.y < y1)
 				{
-					float fTemp4 = base.transform.localPosition.y + (Time.deltaTime * speedIn);
 					Vector3 v3Temp4 = base.transform.localPosition;
-					v3Temp4.y = fTemp4;
+					v3Temp4.y = base.transform.localPosition.y + (Time.deltaTime * speedIn);
 					base.transform.localPosition = v3Temp4;
 				}
 			}
 			else if (base.transform.localPosition.y <= y2)
 			{
-				int iTemp1 = 0;
 				Vector3 v3Temp5 = base.transform.localScale;
-				v3Temp5.x = iTemp1;
+				v3Temp5.x = 0;
 				base.transform.localScale = v3Temp5;
-				int iTemp2 = 0;
 				Vector3 v3Temp6 = base.transform.localScale;
-				v3Temp6.y = iTemp2;
+				v3Temp6.y = 0;
 				base.transform.localScale = v3Temp6;
-				float fTemp5 = y2;
 				Vector3 v3Temp7 = base.transform.localPosition;
-				v3Temp7.y = fTemp5;
+				v3Temp7.y = y2;
 				base.transform.localPosition = v3Temp7;
 				animeFlag = false;
 			}
 			else if (base.transform.localPosition.y > y2)
 			{
-				float fTemp6 = base.transform.localPosition.y - (Time.deltaTime * speedOut);
 				Vector3 v3Temp8 = base.transform.localPosition;
-				v3Temp8.y = fTemp6;
+				v3Temp8.y = base.transform.localPosition.y - (Time.deltaTime * speedOut);
 				base.transform.localPosition = v3Temp8;
 			}
 		}
 		else if (base.transform.localPosition.y <= y2)
 		{
-			int iTemp3 = 0;
 			Vector3 v3Temp9 = base.transform.localScale;
-			v3Temp9.x = iTemp3;
+			v3Temp9.x = 0;
 			base.transform.localScale = v3Temp9;
-			int iTemp4 = 0;
 			Vector3 v3Temp10 = base.transform.localScale;
-			v3Temp10.y = iTemp4;
+			v3Temp10.y = 0;
 			base.transform.localScale = v3Temp10;
-			float fTemp7 = y2;
 			Vector3 v3Temp11 = base.transform.localPosition;
-			v3Temp11.y = fTemp7;
+			v3Temp11.y = y2;
 			base.transform.localPosition = v3Temp11;
 			animeFlag = false;
 		}
 		else if (base.transform.localPosition.y > y2)
 		{
-			float fTemp8 = base.transform.localPosition.y - (Time.deltaTime * speedOut);
 			Vector3 v3Temp12 = base.transform.localPosition;
-			v3Temp12.y = fTemp8;
+			v3Temp12.y = base.transform.localPosition.y - (Time.deltaTime * speedOut);
 			base.transform.localPosition = v3Temp12;
 		}
 	}
@@ -136,7 +122,6 @@ public class sbgBanner : MonoBehaviour
 		audio.Play();
 		fade fadeControl = (fade)GameObject.Find("FadeWhite").GetComponent(typeof(fade));
 		StartCoroutine(fadeControl.Fade());
-		gameMain mainCameraScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		StartCoroutine(ChangeScene());
 	}
 

@@ -33,13 +33,11 @@ public class selectMatchButton1 : MonoBehaviour
 		speedOut = 1600;
 		width = base.transform.localScale.x;
 		height = base.transform.localScale.y;
-		float fTemp1 = x1;
 		Vector3 v3Temp1 = base.transform.localPosition;
-		v3Temp1.x = fTemp1;
+		v3Temp1.x = x1;
 		base.transform.localPosition = v3Temp1;
-		float fTemp2 = y2;
 		Vector3 v3Temp2 = base.transform.localPosition;
-		v3Temp2.y = fTemp2;
+		v3Temp2.y = y2;
 		base.transform.localPosition = v3Temp2;
 	}
 
@@ -53,40 +51,32 @@ public class selectMatchButton1 : MonoBehaviour
 	public IEnumerator Swing()
 	{
 		swingFlag = true;
-		float fTemp1 = width * 1.02f;
 		Vector3 v3Temp1 = transform.localScale;
-		v3Temp1.x = fTemp1;
+		v3Temp1.x = width * 1.02f;
 		transform.localScale = v3Temp1;
-		float fTemp2 = height * 0.98f;
 		Vector3 v3Temp2 = transform.localScale;
-		v3Temp2.y = fTemp2;
+		v3Temp2.y = height * 0.98f;
 		transform.localScale = v3Temp2;
 		yield return new WaitForSeconds(0.2f);
-		float fTemp3 = width * 1.04f;
 		Vector3 v3Temp3 = transform.localScale;
-		v3Temp3.x = fTemp3;
+		v3Temp3.x = width * 1.04f;
 		transform.localScale = v3Temp3;
-		float fTemp4 = height * 0.96f;
 		Vector3 v3Temp4 = transform.localScale;
-		v3Temp4.y = fTemp4;
+		v3Temp4.y = height * 0.96f;
 		transform.localScale = v3Temp4;
 		yield return new WaitForSeconds(0.2f);
-		float fTemp5 = width * 1.02f;
 		Vector3 v3Temp5 = transform.localScale;
-		v3Temp5.x = fTemp5;
+		v3Temp5.x = width * 1.02f;
 		transform.localScale = v3Temp5;
-		float fTemp6 = height * 0.98f;
 		Vector3 v3Temp6 = transform.localScale;
-		v3Temp6.y = fTemp6;
+		v3Temp6.y = height * 0.98f;
 		transform.localScale = v3Temp6;
 		yield return new WaitForSeconds(0.2f);
-		float fTemp7 = width * 1;
 		Vector3 v3Temp7 = transform.localScale;
-		v3Temp7.x = fTemp7;
+		v3Temp7.x = width * 1;
 		transform.localScale = v3Temp7;
-		float fTemp8 = height * 1;
 		Vector3 v3Temp8 = transform.localScale;
-		v3Temp8.y = fTemp8;
+		v3Temp8.y = height * 1;
 		transform.localScale = v3Temp8;
 		yield return new WaitForSeconds(0.2f);
 		swingFlag = false;

@@ -36,14 +36,12 @@ public class namePlate2 : MonoBehaviour
 		width = this.transform.localScale.x;
 		height = this.transform.localScale.y;
 
-		float x = x2;
 		Vector3 v = this.transform.localPosition;
-		v.x = x;
+		v.x = x2;
 		this.transform.localPosition = v;
 
-		float y = y2;
 		Vector3 u = this.transform.localPosition;
-		u.y = y;
+		u.y = y2;
 		this.transform.localPosition = u;
 	}
 
@@ -57,34 +55,29 @@ public class namePlate2 : MonoBehaviour
 
 			if( !swingFlag) StartCoroutine (Swing ());
 			
-			int z = 0;
 			Vector3 vz = this.transform.localPosition;
-			vz.z = z;
+			vz.z = 0;
 			this.transform.localPosition = vz;
 
 			//Reach x1 and stop
 			if ( !(this.transform.localPosition.x <= x1) ) {
-				float image_x = x1;
 				Vector3 image_x_v = this.transform.localPosition;
-				image_x_v.x = image_x;
+				image_x_v.x = x1;
 				this.transform.localPosition = image_x_v;
 
-				float image_y = y1;
 				Vector3 image_y_v = this.transform.localPosition;
-				image_y_v.y = image_y;
+				image_y_v.y = y1;
 				this.transform.localPosition = image_y_v;
 				
 			} else if ( !(this.transform.localPosition.x >= x1) ) {
 				
 				//Move (*)
-				float _x = this.transform.localPosition.x + Time.deltaTime * speedIn * Mathf.Abs (x2 - x1);
 				Vector3 _x_v = this.transform.localPosition;
-				_x_v.x = _x;
+				_x_v.x = this.transform.localPosition.x + Time.deltaTime * speedIn * Mathf.Abs (x2 - x1);
 				this.transform.localPosition = _x_v;
 
-				float _y = this.transform.localPosition.y - Time.deltaTime * speedIn * Mathf.Abs (y2 - y1);
 				Vector3 _y_v = this.transform.localPosition;
-				_y_v.y = _y;
+				_y_v.y = this.transform.localPosition.y - Time.deltaTime * speedIn * Mathf.Abs (y2 - y1);
 				this.transform.localPosition = _y_v;
 			}
 
@@ -92,24 +85,20 @@ public class namePlate2 : MonoBehaviour
 			//Reach x2, stop, hide
 			if (!(this.transform.localPosition.x > x2)) {
 
-				int a = 0;
 				Vector3 a_v = this.transform.localScale;
-				a_v.x = a;
+				a_v.x = 0;
 				this.transform.localScale = a_v;
 
-				int b = 0;
 				Vector3 b_v = this.transform.localScale;
-				b_v.y = b;
+				b_v.y = 0;
 				this.transform.localScale = b_v;
 
-				float image_x = x2;
 				Vector3 image_x_v = this.transform.localPosition;
-				image_x_v.x = image_x;
+				image_x_v.x = x2;
 				this.transform.localPosition = image_x_v;
 
-				float image_y = y2;
 				Vector3 image_y_v = this.transform.localPosition;
-				image_y_v.y = image_y;
+				image_y_v.y = y2;
 				this.transform.localPosition = image_y_v;
 
 				swingFlag = false;
@@ -117,9 +106,8 @@ public class namePlate2 : MonoBehaviour
 			} else if ( !(this.transform.localPosition.x <= x2) ) {
 
 				//Move (*)
-				float _x = this.transform.localPosition.x - Time.deltaTime * speedOut * Mathf.Abs (x2 - x1);
 				Vector3 _x_v = this.transform.localPosition;
-				_x_v.x = _x;
+				_x_v.x = this.transform.localPosition.x - Time.deltaTime * speedOut * Mathf.Abs (x2 - x1);
 				this.transform.localPosition = _x_v;
 			}
 		}
@@ -130,28 +118,20 @@ public class namePlate2 : MonoBehaviour
 	{
 		swingFlag = true;
 
-		var wdc = width*1.02f;
-		var sz = transform.localScale; sz.x = wdc; transform.localScale = sz;
-		var wdc_1 = height*0.98f;
-		var sz_2 = transform.localScale; sz_2.y = wdc_1; transform.localScale = sz_2;
+		var sz = transform.localScale; sz.x = width*1.02f; transform.localScale = sz;
+		var sz_2 = transform.localScale; sz_2.y = height*0.98f; transform.localScale = sz_2;
 		yield return new WaitForSeconds(0.2f);
 
-		var wdc_3 = width*1.04f;
-		var sz_4 = transform.localScale; sz_4.x = wdc_3; transform.localScale = sz_4;
-		var wdc_4 = height*0.96f;
-		var sz_5 = transform.localScale; sz_5.y = wdc_4; transform.localScale = sz_5;
+		var sz_4 = transform.localScale; sz_4.x = width*1.04f; transform.localScale = sz_4;
+		var sz_5 = transform.localScale; sz_5.y = height*0.96f; transform.localScale = sz_5;
 		yield return new WaitForSeconds(0.2f);
 
-		var wdc_6 = width*1.02f;
-		var sz_7 = transform.localScale; sz_7.x = wdc_6; transform.localScale = sz_7;
-		var wdc_7 = height*0.98f;
-		var sz_8 = transform.localScale; sz_8.y = wdc_7; transform.localScale = sz_8;
+		var sz_7 = transform.localScale; sz_7.x = width*1.02f; transform.localScale = sz_7;
+		var sz_8 = transform.localScale; sz_8.y = height*0.98f; transform.localScale = sz_8;
 		yield return new WaitForSeconds(0.2f);
 
-		var wdc_9 = width*1.0f;
-		var sz_10 = transform.localScale; sz_10.x = wdc_9; transform.localScale = sz_10;
-		var wdc_10 = height*1.0f;
-		var sz_11 = transform.localScale; sz_11.y = wdc_10; transform.localScale = sz_11;
+		var sz_10 = transform.localScale; sz_10.x = width*1.0f; transform.localScale = sz_10;
+		var sz_11 = transform.localScale; sz_11.y = height*1.0f; transform.localScale = sz_11;
 		yield return new WaitForSeconds(0.2f);
 
 		swingFlag = false;

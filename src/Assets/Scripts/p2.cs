@@ -51,11 +51,11 @@ public class p2 : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool fst = true;
+		bool touch = true;
 		
 		gameMain mainScript = (gameMain)mainCamera.GetComponent(typeof(gameMain));
 		shadow2 shadow2S = (shadow2)shadowP2.GetComponent(typeof(shadow2));
-		effectManager efm2 = (effectManager)effManager.GetComponent(typeof(effectManager));
+		effectManager effectManager = (effectManager)effManager.GetComponent(typeof(effectManager));
 		
 		//---位置
 		
@@ -101,7 +101,7 @@ public class p2 : MonoBehaviour {
 				ChangeNoun();
 			}
 			
-			if(shadow2S.touchStayRope == fst && mainScript.matchStatus == 0 && sweatOn == false)
+			if(shadow2S.touchStayRope == touch && mainScript.matchStatus == 0 && sweatOn == false)
 			{
 				sweatOn = true;
 				StartCoroutine(Sweat());
@@ -125,7 +125,7 @@ public class p2 : MonoBehaviour {
 		//---n:n時に持ち場を離れるとき
 		else if(mainScript.gameScene == 18)
 		{
-			if(efm2.sceneSub >= 29)
+			if(effectManager.sceneSub >= 29)
 			{
 				Vector3 tmpScale = this.transform.localScale;
 				tmpScale.x = 1 * charaTotalScale;
@@ -138,7 +138,7 @@ public class p2 : MonoBehaviour {
 		}
 		
 		//---ドス恋
-		else if(mainScript.gameScene == 23 && efm2.sceneSub == 3 && actionFlag == false)
+		else if(mainScript.gameScene == 23 && effectManager.sceneSub == 3 && actionFlag == false)
 		{
 			actionFlag = true;
 			

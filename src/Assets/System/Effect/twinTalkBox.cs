@@ -135,9 +135,9 @@ public class twinTalkBox : MonoBehaviour
 
         // 初期化
         effectManager effectManager = (effectManager) GameObject.Find("EffectManager").GetComponent(typeof(effectManager));
-        twinTalkText actorTalk2 = (twinTalkText) GameObject.Find("TwinTalkText").GetComponent(typeof(twinTalkText));
-        actorTalk2.talkID = effectManager.talkID;
-        actorTalk2.Talk();
+        twinTalkText twinTalkText = (twinTalkText) GameObject.Find("TwinTalkText").GetComponent(typeof(twinTalkText));
+        twinTalkText.talkID = effectManager.talkID;
+        twinTalkText.Talk();
 
         // t.xのx座標を決める（吹き出しの中心にある三角が出る位置がかわるため）
         if (effectManager.sceneSub == 2)

@@ -31,18 +31,12 @@ public class spotlight : MonoBehaviour
 		if(gameMain.gameScene==9){
 			var shadow1 = (shadow1)shadowP1.GetComponent(typeof(shadow1));
 			var shadow2 = (shadow2)shadowP2.GetComponent(typeof(shadow2));
-			var temp_0 = (shadow1.transform.localPosition.x+shadow2.transform.localPosition.x)/2;
 			var tempPosition = transform.localPosition;
-			float tempPositionVal;
-			tempPosition.x=tempPositionVal = temp_0;
-			Vector3 _transform_localPosition;
-			transform.localPosition=_transform_localPosition = tempPosition;
-			var temp_1 = shadow1.transform.localPosition.y-2.7f;
+			tempPosition.x=(shadow1.transform.localPosition.x+shadow2.transform.localPosition.x)/2;
+			transform.localPosition=tempPosition;
 			tempPosition = transform.localPosition;
-			float _tempPositionVal;
-			tempPosition.y=_tempPositionVal = temp_1;
-			Vector3 __transform_localPosition;
-			transform.localPosition=__transform_localPosition = tempPosition;
+			tempPosition.y=shadow1.transform.localPosition.y-2.7f;
+			transform.localPosition=tempPosition;
 		}
 	}
 	
@@ -53,59 +47,41 @@ public class spotlight : MonoBehaviour
 		StopAllCoroutines();
 		
 		//透明度1で見えるようにしておく
-		var temp_0 = 1;
 		var tempColor = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal;
-		tempColor.a=tempColorVal = temp_0;
-		Color __SpriteRenderer_color;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color = tempColor;
+		tempColor.a=1;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor;
 		
 		//最大表示サイズにセット
-		transform.localScale=new Vector3((float)36,(float)40,(float)1);
-		((Renderer)((SpriteRenderer)GetComponent(typeof(SpriteRenderer)))).enabled=true;
+		transform.localScale=new Vector3(36,40,1);
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled=true;
 	}
 	
 	public virtual IEnumerator Out ()
 	{
 		outFlag=true;
 		inFlag=false;
-		var temp_1 = 0.8f;
 		var tempColor_1 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal_1;
-		tempColor_1.a=tempColorVal_1 = temp_1;
-		Color __SpriteRenderer_color_1;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color_1 = tempColor_1;
+		tempColor_1.a=0.8f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor_1;
 		yield return new WaitForSeconds(0.04f);
-		var temp_2 = 0.6f;
 		var tempColor_2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal_2;
-		tempColor_2.a=tempColorVal_2 = temp_2;
-		Color __SpriteRenderer_color_2;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color_2 = tempColor_2;
+		tempColor_2.a=0.6f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor_2;
 		yield return new WaitForSeconds(0.04f);
-		var temp_3 = 0.4f;
 		var tempColor_3 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal_3;
-		tempColor_3.a=tempColorVal_3 = temp_3;
-		Color __SpriteRenderer_color_3;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color_3 = tempColor_3;
+		tempColor_3.a=0.4f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor_3;
 		yield return new WaitForSeconds(0.04f);
-		var temp_4 = 0.2f;
 		var tempColor_4 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal_4;
-		tempColor_4.a=tempColorVal_4 = temp_4;
-		Color __SpriteRenderer_color_4;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color_4 = tempColor_4;
+		tempColor_4.a=0.2f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor_4;
 		yield return new WaitForSeconds(0.04f);
-		var temp_5 = 0;
 		var tempColor_5 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tempColorVal_5;
-		tempColor_5.a=tempColorVal_5 = temp_5;
-		Color __SpriteRenderer_color_5;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=__SpriteRenderer_color_5 = tempColor_5;
+		tempColor_5.a=0;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color=tempColor_5;
 		yield return new WaitForSeconds(0.04f);
 		//透明度が0になった=輝度が消えた状態=Hideに等しいので、透明度が0になったあとスケールを0にする
-		transform.localScale=new Vector3((float)0,(float)0,(float)0);
-		((Renderer)((SpriteRenderer)GetComponent(typeof(SpriteRenderer)))).enabled=false;
+		transform.localScale=new Vector3(0,0,0);
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled=false;
 	}
 }

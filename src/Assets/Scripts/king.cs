@@ -21,15 +21,11 @@ public class king:MonoBehaviour{
 			width = transform.localScale.x;
 			height = transform.localScale.y;
 			
-			int x1 = 0;
-			transform.localPosition = new Vector3( (float)x1, transform.localPosition.y, transform.localPosition.z);
+			transform.localPosition = new Vector3( 0, transform.localPosition.y, transform.localPosition.z);
 			
-			float z1 = -9.1f;
-			transform.localPosition = new Vector3( transform.localPosition.x, transform.localPosition.y, (float)z1);
-			int scaleX1 = 0;
-			transform.localScale = new Vector3( (float)scaleX1, transform.localScale.y, transform.localScale.z);
-			int scaleY1 = 0;
-			transform.localScale = new Vector3(  transform.localScale.x, scaleY1, transform.localScale.z);
+			transform.localPosition = new Vector3( transform.localPosition.x, transform.localPosition.y, -9.1f);
+			transform.localScale = new Vector3( 0, transform.localScale.y, transform.localScale.z);
+			transform.localScale = new Vector3( transform.localScale.x, 0, transform.localScale.z);
 			
 			StartCoroutine( Effect2() );
 		}
@@ -45,16 +41,12 @@ public class king:MonoBehaviour{
 			
 			effectFlag2 = true;
 			
-			int scale1 = -3;
 			Vector3 buff_0 = transform.localPosition;
-			Vector3 tmp_x1 = buff_0;
-			buff_0 = new Vector3( tmp_x1.x, (float)scale1, tmp_x1.z);
+			buff_0 = new Vector3( buff_0.x, -3, buff_0.z);
 			transform.localPosition = buff_0;
 			
-			int scale2 = 1;
 			Color buff_1 = ((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color;
-			Color tmp_x2 = buff_1;
-			buff_1 = new Color( tmp_x2.r, tmp_x2.g, tmp_x2.b, (float)scale2);
+			buff_1 = new Color( buff_1.r, buff_1.g, buff_1.b, 1);
 			((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color = buff_1;
 			((SpriteRenderer)gameObject.GetComponent( typeof(SpriteRenderer) )).color = Color.white;
 			yield return new WaitForSeconds( 0.1f );

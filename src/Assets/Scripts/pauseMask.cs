@@ -17,9 +17,8 @@ public class pauseMask : MonoBehaviour
 	}
 	public virtual void Update ()
 	{
-		bool mode = true;
 		gameMain gameMain = (gameMain)mainCamera.GetComponent(typeof(gameMain));
-		if (gameMain.pause == mode)
+		if (gameMain.pause)
 		{
 			transform.localScale = new Vector3(width, transform.localScale.y, transform.localScale.z);
 			transform.localScale = new Vector3(transform.localScale.x, height, transform.localScale.z);

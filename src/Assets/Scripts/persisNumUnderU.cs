@@ -22,9 +22,7 @@ public class persisNumUnderU : MonoBehaviour
 		int percent1 = charaData.hiyokoFashionPersisU[fasU];
 		int persisTotal = persisU + persisU * percent1 / 100;
 		Text t = this.GetComponent("Text") as Text;
-		int val = persisTotal;
-		int result = val;
-		t.text = "" + result;
+		t.text = "" + persisTotal;
 	}
 	public virtual void Main ()
 	{

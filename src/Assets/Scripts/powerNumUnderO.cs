@@ -22,9 +22,7 @@ public class powerNumUnderO : MonoBehaviour
 		int percent1 = charaData.hiyokoFashionPowerU[fasU];
 		int powerTotal = powerO + powerO * percent0 / 100;
 		Text t = this.GetComponent("Text") as Text;
-		int val = powerTotal;
-		int result = val;
-		t.text = "" + result;
+		t.text = "" + powerTotal;
 	}
 	public virtual void Main ()
 	{

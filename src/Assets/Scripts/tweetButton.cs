@@ -41,10 +41,9 @@ public class tweetButton : MonoBehaviour {
 				StartCoroutine(Swing());
 			}
 			if(this.transform.localPosition.y >= y1){
-				float yn = y1;
 				this.transform.localPosition  = new Vector3(
 					this.transform.localPosition.x,
-					yn,
+					y1,
 					this.transform.localPosition.z);
 			}else if(this.transform.localPosition.y < y1){
 				float yn = this.transform.localPosition.y + (Time.deltaTime*speedIn);
@@ -56,10 +55,9 @@ public class tweetButton : MonoBehaviour {
 		}else{	//それ以外は非表示にする
 			if(this.transform.localPosition.y <= y2){
 				this.transform.localScale  = new Vector3(this.transform.localScale.x,0,this.transform.localScale.z);
-				float yn = y2;
 				this.transform.localPosition  = new Vector3(
 					this.transform.localPosition.x,
-					yn,
+					y2,
 					this.transform.localPosition.z);
 				swingFlag = false;
 			}else if(this.transform.localPosition.y != y2){

@@ -32,9 +32,8 @@ public class smallLetter : MonoBehaviour
 			else if(em.sceneSub==7)
 			{
 				gameObject.transform.localPosition=ch2.transform.localPosition+charaOffset2;
-				var angle=50;
 				var tempAngle=gameObject.transform.eulerAngles;
-				tempAngle.z=angle;
+				tempAngle.z=50;
 				gameObject.transform.eulerAngles=tempAngle;
 			}
 			else if(em.sceneSub==13)

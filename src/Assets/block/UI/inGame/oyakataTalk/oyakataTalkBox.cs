@@ -44,13 +44,11 @@ public class oyakataTalkBox : MonoBehaviour
 	public virtual void Initialize()
 	{
 		effectManager effectManager = (effectManager)effManager.GetComponent(typeof(effectManager));
-		int x = 0;
 		Vector3 vector = transform.localScale;
-		vector.x = x;
+		vector.x = 0;
 		transform.localScale = vector;
-		int y = 0;
 		Vector3 vector2 = transform.localScale;
-		vector2.y = y;
+		vector2.y = 0;
 		transform.localScale = vector2;
 		swingStopFlag = true;
 		openFlag = false;
@@ -80,17 +78,14 @@ public class oyakataTalkBox : MonoBehaviour
 		}
 		else
 		{
-			float z = y3;
 			Vector3 localPosition = transform.localPosition;
-			localPosition.y = z;
+			localPosition.y = y3;
 			transform.localPosition = localPosition;
-			int x = 0;
 			Vector3 vector = transform.localScale;
-			vector.x = x;
+			vector.x = 0;
 			transform.localScale = vector;
-			int y = 0;
 			Vector3 vector2 = transform.localScale;
-			vector2.y = y;
+			vector2.y = 0;
 			transform.localScale = vector2;
 			swingStopFlag = false;
 		}
@@ -170,22 +165,19 @@ public class oyakataTalkBox : MonoBehaviour
 		oyakataTalkText oyakataTalkText = (oyakataTalkText)GameObject.Find("OyakataTalkText").GetComponent(typeof(oyakataTalkText));
 		if (gameMain.gameScene == 18)
 		{
-			float a = y1;
 			Vector3 vector = transform.localPosition;
-			vector.y = a;
+			vector.y = y1;
 			transform.localPosition = vector;
 			if (effectManager.sceneSub >= 31)
 			{
-				int num2 = 200;
 				Vector3 vector2 = transform.localPosition;
-				vector2.x = num2;
+				vector2.x = 200;
 				transform.localPosition = vector2;
 			}
 			else
 			{
-				int num4 = -140;
 				Vector3 vector3 = transform.localPosition;
-				vector3.x = num4;
+				vector3.x = -140;
 				transform.localPosition = vector3;
 			}
 		}
@@ -193,13 +185,11 @@ public class oyakataTalkBox : MonoBehaviour
 		{
 			if (gameMain.gameScene == 23)
 			{
-				int num6 = -140;
 				Vector3 vector4 = transform.localPosition;
-				vector4.x = num6;
+				vector4.x = -140;
 				transform.localPosition = vector4;
-				float a2 = y2;
 				Vector3 vector5 = transform.localPosition;
-				vector5.y = a2;
+				vector5.y = y2;
 				transform.localPosition = vector5;
 			}
 		}
@@ -250,17 +240,14 @@ public class oyakataTalkBox : MonoBehaviour
 		swingStopFlag = true;
 		closeFlag = true;
 		yield return new WaitForSeconds(0.05f);
-		int x = 0;
 		Vector3 vector = transform.localScale;
-		vector.x = x;
+		vector.x = 0;
 		transform.localScale = vector;
-		int y = 0;
 		Vector3 vector2 = transform.localScale;
-		vector2.y = y;
+		vector2.y = 0;
 		transform.localScale = vector2;
-		float a = y3;
 		Vector3 vector3 = transform.localPosition;
-		vector3.y = a;
+		vector3.y = y3;
 		transform.localPosition = vector3;
 	}
 }

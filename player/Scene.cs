@@ -98,7 +98,6 @@ public static class Scene
 	static readonly Dictionary<string, string> fieldNames = new Dictionary<string, string> {
 		{"mainCamera", "Main Camera"}, {"effManager", "EffectManager"}, {"effeManager", "EffectManager"}, {"arrowP1", "Arrow1"}, {"arrowP2", "Arrow2"},
 		{"backBut", "BackButton"}, {"iMobileFuncs", "IMobileFunctions"}, {"c1", "Carten1"}, {"c2", "Carten2"},
-		{"cngeBGButton", "ChangeButtonBG"}, {"cngeButtonO", "ChangeButtonO"},
 		{"fasBG", "FashionBG"}, {"fasHeadU", "FashionHeadU"}, {"fasBodyU", "FashionBodyU"}, {"fasHeadO", "FashionHeadO"}, {"fasBodyO", "FashionBodyO"},
 		{"tchButton", "TouchButton"}, {"tpSpot", "TapSpot"},
 		{"gm", "Grandma"}, {"uk", "Unkle"}, {"doscoin", "StarCoin"}, {"effectManager.nokotta", "Ready"},

@@ -11,7 +11,7 @@ public class changeTextBG : MonoBehaviour {
 
 	public GameObject mainCamera;
 	public GameObject fasBG;
-	public GameObject cngeBGButton;
+	public GameObject changeButtonBG;
 
 	// Use this for initialization
 	public virtual void Start () {

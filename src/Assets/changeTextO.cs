@@ -11,7 +11,7 @@ public class changeTextO : MonoBehaviour {
 
 	public GameObject mainCamera;
 	public GameObject fasHeadO;
-	public GameObject cngeButtonO;
+	public GameObject changeButtonO;
 
 	// Use this for initialization
 	public virtual void Start () {

@@ -99,7 +99,6 @@ public static class Scene
 		{"mainCamera", "Main Camera"}, {"effManager", "EffectManager"}, {"effeManager", "EffectManager"}, {"arrowP1", "Arrow1"}, {"arrowP2", "Arrow2"},
 		{"backBut", "BackButton"}, {"iMobileFuncs", "IMobileFunctions"}, {"c1", "Carten1"}, {"c2", "Carten2"},
 		{"fasBG", "FashionBG"}, {"fasHeadU", "FashionHeadU"}, {"fasBodyU", "FashionBodyU"}, {"fasHeadO", "FashionHeadO"}, {"fasBodyO", "FashionBodyO"},
-		{"tchButton", "TouchButton"}, {"tpSpot", "TapSpot"},
 		{"gm", "Grandma"}, {"uk", "Unkle"}, {"doscoin", "StarCoin"}, {"effectManager.nokotta", "Ready"},
 		{"p1.loseSweatL", "LoseSweat1"}, {"p1.loseSweatR", "LoseSweat1"}, {"p2.loseSweatL", "LoseSweat2"}, {"p2.loseSweatR", "LoseSweat2"},
 		{"paku.shadowP1", "ShadowPaku"}, {"pero.shadowP1", "ShadowPero"}, {"partner.shadowP1", "ShadowPartner"},

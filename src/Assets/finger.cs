@@ -9,8 +9,8 @@ public class finger : MonoBehaviour
 	public float y1;
 	public float y2;
 	public GameObject mainCamera;
-	public GameObject tchButton;
-	public GameObject tpSpot;
+	public GameObject touchButton;
+	public GameObject tapSpot;
 
 	public virtual void Start()
 	{
@@ -22,7 +22,7 @@ public class finger : MonoBehaviour
 	{
 		bool flag = true;
 		gameMain gameMain = (gameMain) mainCamera.GetComponent(typeof(gameMain));
-		touchButton touchButton = (touchButton) tchButton.GetComponent(typeof(touchButton));
+		touchButton touchButton = (touchButton) this.touchButton.GetComponent(typeof(touchButton));
 		if (gameMain.gameScene == 18 || gameMain.gameScene == 22 || gameMain.gameScene == 23)
 		{
 			if (touchButton.waitFlag == flag && !swingFlag)
@@ -46,7 +46,7 @@ public class finger : MonoBehaviour
 		Vector3 loweredPosition = transform.localPosition;
 		loweredPosition.y = y1;
 		transform.localPosition = loweredPosition;
-		tapSpot tapSpot = (tapSpot) tpSpot.GetComponent(typeof(tapSpot));
+		tapSpot tapSpot = (tapSpot) this.tapSpot.GetComponent(typeof(tapSpot));
 		StartCoroutine_Auto(tapSpot.Swing());
 		yield return new WaitForSeconds(0.5f);
 		swingFlag = false;

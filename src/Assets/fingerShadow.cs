@@ -9,7 +9,7 @@ public class fingerShadow : MonoBehaviour
 	public float x1;
 	public float x2;
 	public GameObject mainCamera;
-	public GameObject tchButton;
+	public GameObject touchButton;
 
 	public virtual void Start()
 	{
@@ -32,7 +32,7 @@ public class fingerShadow : MonoBehaviour
 	{
 		bool flag = true;
 		gameMain gameMain = (gameMain) mainCamera.GetComponent(typeof(gameMain));
-		touchButton touchButton = (touchButton) tchButton.GetComponent(typeof(touchButton));
+		touchButton touchButton = (touchButton) this.touchButton.GetComponent(typeof(touchButton));
 		if (gameMain.gameScene == 18 || gameMain.gameScene == 22 || gameMain.gameScene == 23)
 		{
 			if (touchButton.waitFlag == flag)

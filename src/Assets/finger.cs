@@ -20,12 +20,11 @@ public class finger : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		gameMain gameMain = (gameMain) mainCamera.GetComponent(typeof(gameMain));
 		touchButton touchButton = (touchButton) this.touchButton.GetComponent(typeof(touchButton));
 		if (gameMain.gameScene == 18 || gameMain.gameScene == 22 || gameMain.gameScene == 23)
 		{
-			if (touchButton.waitFlag == flag && !swingFlag)
+			if (touchButton.waitFlag && !swingFlag)
 			{
 				StartCoroutine_Auto(Swing());
 			}

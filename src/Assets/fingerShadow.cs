@@ -30,12 +30,11 @@ public class fingerShadow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		gameMain gameMain = (gameMain) mainCamera.GetComponent(typeof(gameMain));
 		touchButton touchButton = (touchButton) this.touchButton.GetComponent(typeof(touchButton));
 		if (gameMain.gameScene == 18 || gameMain.gameScene == 22 || gameMain.gameScene == 23)
 		{
-			if (touchButton.waitFlag == flag)
+			if (touchButton.waitFlag)
 			{
 				Vector3 localPosition = transform.localPosition;
 				localPosition.x = x1;

@@ -20,8 +20,8 @@ public class carten2 : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		var gameM = (gameMain)mainCamera.GetComponent (typeof(gameMain));
-		if (gameM.gameScene == 9) {
+		var gameMain = (gameMain)mainCamera.GetComponent (typeof(gameMain));
+		if (gameMain.gameScene == 9) {
 			var temp = GetComponent<SpriteRenderer> ().color;
 			temp.a = 1;
 			GetComponent<SpriteRenderer> ().color = temp;

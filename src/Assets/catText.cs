@@ -15,9 +15,9 @@ public class catText : MonoBehaviour {
 		transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, -3);
 		leftTime = lifeTime;
 
-		float pi = Random.Range (-0.1f, 0.1f);
+		float randRotZ = Random.Range (-0.1f, 0.1f);
 		var rotation = transform.localRotation;
-		rotation.z = pi;
+		rotation.z = randRotZ;
 		transform.localRotation = rotation;
 
 		var temp = GetComponent<SpriteRenderer> ().color;

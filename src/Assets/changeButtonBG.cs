@@ -21,8 +21,8 @@ public partial class changeButtonBG : MonoBehaviour {
 	}
 
 	public virtual void OnClickButton () {
-		AudioSource button = GetComponent<AudioSource>();
-		button.Play();
+		AudioSource audioSource = GetComponent<AudioSource>();
+		audioSource.Play();
 
 		if (availableFlag == 1) {
 			StartCoroutine (ChangeFashion());

@@ -37,8 +37,8 @@ public partial class fromBeginningButton : MonoBehaviour
 
 	public virtual void OnClickButton()
 	{
-		AudioSource component = GetComponent<AudioSource>();
-		component.Play();
+		AudioSource audioSource = GetComponent<AudioSource>();
+		audioSource.Play();
 		StartCoroutine_Auto(ChangeScene());
 	}
 

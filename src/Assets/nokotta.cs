@@ -93,8 +93,8 @@ public class nokotta : MonoBehaviour
         Instantiate(nokottaSmall, transform.position, transform.rotation);
         yield return new WaitForSeconds(0.1f);
         Instantiate(nokottaSmall, transform.position, transform.rotation);
-        gameMain GMBody = (gameMain)GameObject.Find("Main Camera").GetComponent("gameMain");
-        GMBody.InMatch();
+        gameMain gameMain = (gameMain)GameObject.Find("Main Camera").GetComponent("gameMain");
+        gameMain.InMatch();
         yield return new WaitForSeconds(0.02f);
         Destroy(gameObject);
     }

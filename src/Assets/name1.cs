@@ -11,18 +11,18 @@ public class name1 : MonoBehaviour {
 	public virtual void Update () {
 	}
 	public virtual void CharaUpdate () {
-		gameMain gameMain=((gameMain)(GameObject.Find("Main Camera").GetComponent(((System.Type)(typeof(gameMain)))))) as gameMain;
+		gameMain gameMain=(gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 		charaID1=gameMain.charaID1;
-		charaData charaData=((charaData)(GameObject.Find("Main Camera").GetComponent(((System.Type)(typeof(charaData)))))) as charaData;
+		charaData charaData=(charaData)GameObject.Find("Main Camera").GetComponent(typeof(charaData));
 		charaName=charaData.charaName[charaID1];
 		Text Text=GetComponent("Text") as Text;
-		if(gameMain.modeSelect==(2) && gameMain.gameScene==4) {
+		if(gameMain.modeSelect==2 && gameMain.gameScene==4) {
 			charaAvailable=charaData.charaAvailable[charaID1];
 			if(charaAvailable==1) Text.text=charaName;else Text.text="？？？";
 		} else Text.text=charaName;
-		title1 title1=((title1)(GameObject.Find("Title1").GetComponent(((System.Type)(typeof(title1)))))) as title1;
+		title1 title1=(title1)GameObject.Find("Title1").GetComponent(typeof(title1));
 		title1.CharaUpdate();
-		titleKana1 titleKana1=((titleKana1)(GameObject.Find("TitleKana1").GetComponent(((System.Type)(typeof(titleKana1)))))) as titleKana1;
+		titleKana1 titleKana1=(titleKana1)GameObject.Find("TitleKana1").GetComponent(typeof(titleKana1));
 		titleKana1.CharaUpdate();
 	}
 }

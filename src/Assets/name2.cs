@@ -10,18 +10,18 @@ public class name2 : MonoBehaviour {
 	public virtual void Update () {
 	}
 	public virtual void CharaUpdate () {
-		gameMain gameMain=((gameMain)(GameObject.Find("Main Camera").GetComponent(((System.Type)(typeof(gameMain)))))) as gameMain;
+		gameMain gameMain=(gameMain)GameObject.Find("Main Camera").GetComponent(typeof(gameMain));
 		charaID2=gameMain.charaID2;
-		charaData charaData=((charaData)(GameObject.Find("Main Camera").GetComponent(((System.Type)(typeof(charaData)))))) as charaData;
+		charaData charaData=(charaData)GameObject.Find("Main Camera").GetComponent(typeof(charaData));
 		charaName=charaData.charaName[charaID2];
 		Text Text=GetComponent("Text") as Text;
-		if(gameMain.modeSelect==(2) && gameMain.gameScene==4) {
+		if(gameMain.modeSelect==2 && gameMain.gameScene==4) {
 			charaAvailable=charaData.charaAvailable[charaID2];
 			if(charaAvailable==1) Text.text=charaName;else Text.text="？？？";
 		} else Text.text=charaName;
-		title2 title2=((title2)(GameObject.Find("Title2").GetComponent(((System.Type)(typeof(title2)))))) as title2;
+		title2 title2=(title2)GameObject.Find("Title2").GetComponent(typeof(title2));
 		title2.CharaUpdate();
-		titleKana2 titleKana2=((titleKana2)(GameObject.Find("TitleKana2").GetComponent(((System.Type)(typeof(titleKana2)))))) as titleKana2;
+		titleKana2 titleKana2=(titleKana2)GameObject.Find("TitleKana2").GetComponent(typeof(titleKana2));
 		titleKana2.CharaUpdate();
 	}
 }

@@ -96,7 +96,7 @@ public static class Scene
 
 	// where a field's object is not its capitalised name ("" = set by the code at run time, left empty)
 	static readonly Dictionary<string, string> fieldNames = new Dictionary<string, string> {
-		{"mainCamera", "Main Camera"}, {"effManager", "EffectManager"}, {"effeManager", "EffectManager"}, {"arrowP1", "Arrow1"}, {"arrowP2", "Arrow2"},
+		{"mainCamera", "Main Camera"}, {"effManager", "EffectManager"}, {"arrowP1", "Arrow1"}, {"arrowP2", "Arrow2"},
 		{"backBut", "BackButton"}, {"iMobileFuncs", "IMobileFunctions"}, {"c1", "Carten1"}, {"c2", "Carten2"},
 		{"fasBG", "FashionBG"}, {"fasHeadU", "FashionHeadU"}, {"fasBodyU", "FashionBodyU"}, {"fasHeadO", "FashionHeadO"}, {"fasBodyO", "FashionBodyO"},
 		{"gm", "Grandma"}, {"uk", "Unkle"}, {"doscoin", "StarCoin"}, {"effectManager.nokotta", "Ready"},

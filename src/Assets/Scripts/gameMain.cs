@@ -56,7 +56,7 @@ public class gameMain : MonoBehaviour
 	public int matchStatus;
 	public int gatheringTimeLeft;
 	public int retryCost;
-	public GameObject effeManager;
+	public GameObject effManager;
 	public GameObject uk;
 	public bool sceneChangeFlag;
 	public float txFadeTime = 0.5f;
@@ -232,7 +232,7 @@ public class gameMain : MonoBehaviour
 			charaOrderNum = UnityEngine.Random.Range(1, 6);
 			SaveDataMatch();
 		}
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		ef.sceneSub = 0;
 		ef.sceneSubTemp = 0;
@@ -263,7 +263,7 @@ public class gameMain : MonoBehaviour
 
 	public virtual void KingAppear()
 	{
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		gameScene = 22;
 		sceneChangeFlag = false;
 		ef.effectFlag = false;
@@ -275,7 +275,7 @@ public class gameMain : MonoBehaviour
 
 	public virtual IEnumerator Epilogue()
 	{
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		ef.sceneSub = 0;
 		ef.sceneSubTemp = -1;
@@ -294,7 +294,7 @@ public class gameMain : MonoBehaviour
 	public virtual IEnumerator Title()
 	{
 		gameScene = 1;
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		charaID1 = 0;
@@ -307,7 +307,7 @@ public class gameMain : MonoBehaviour
 	public virtual IEnumerator MainMenu()
 	{
 		gameScene = 12;
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		matchStatus = 0;
@@ -327,7 +327,7 @@ public class gameMain : MonoBehaviour
 	public virtual IEnumerator ChangeFashion()
 	{
 		gameScene = 8;
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		yield return new WaitForSeconds(0.1f);
@@ -344,7 +344,7 @@ public class gameMain : MonoBehaviour
 	public virtual IEnumerator FashionShow()
 	{
 		gameScene = 9;
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		yield return new WaitForSeconds(0.1f);
@@ -372,7 +372,7 @@ public class gameMain : MonoBehaviour
 	{
 		gameScene = 4;
 		matchStatus = 0;
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		{
@@ -432,7 +432,7 @@ public class gameMain : MonoBehaviour
 		charaData ch01 = GetComponent<charaData>();
 		ch01.charaMeet[charaID2] = 1;
 		PlayerPrefs.SetInt("cm" + charaID2, ch01.charaMeet[charaID2]);
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.Ready();
 	}
 
@@ -441,7 +441,7 @@ public class gameMain : MonoBehaviour
 		gameScene = 6;
 		sceneChangeFlag = false;
 		yield return new WaitForSeconds(0.1f);
-		effectManager ef = effeManager.GetComponent<effectManager>();
+		effectManager ef = effManager.GetComponent<effectManager>();
 		audience aud = GameObject.Find("Audience").GetComponent<audience>();
 		StartCoroutine(ef.AfterMatch());
 		if (modeSelect == 1 && matchStatus == 1) {

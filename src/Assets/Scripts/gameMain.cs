@@ -311,11 +311,8 @@ public class gameMain : MonoBehaviour
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
 		matchStatus = 0;
-		{
-			var _source_01 = GameObject.FindGameObjectsWithTag("Nabe");
-			foreach (GameObject d in _source_01) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("Nabe")) {
+			Destroy(d);
 		}
 		charaID1 = 0;
 		charaID2 = 1;
@@ -333,11 +330,8 @@ public class gameMain : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		CharaUpdate1();
 		CharaUpdate2();
-		{
-			var _source_01 = GameObject.FindGameObjectsWithTag("Nabe");
-			foreach (GameObject d in _source_01) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("Nabe")) {
+			Destroy(d);
 		}
 	}
 
@@ -375,11 +369,8 @@ public class gameMain : MonoBehaviour
 		effectManager ef = effManager.GetComponent<effectManager>();
 		ef.effectFlag = false;
 		sceneChangeFlag = false;
-		{
-			var _source_01 = GameObject.FindGameObjectsWithTag("Nabe");
-			foreach (GameObject d in _source_01) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("Nabe")) {
+			Destroy(d);
 		}
 		yield return new WaitForSeconds(0.1f);
 		if (modeSelect == 1) {
@@ -547,30 +538,18 @@ public class gameMain : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		gameScene = 13;
 		sceneChangeFlag = false;
-		{
-			var _source_01 = GameObject.FindGameObjectsWithTag("Nabe");
-			foreach (GameObject d in _source_01) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("Nabe")) {
+			Destroy(d);
 		}
-		{
-			var _source_02 = GameObject.FindGameObjectsWithTag("NabeCat");
-			foreach (GameObject d in _source_02) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("NabeCat")) {
+			Destroy(d);
 		}
 		yield return new WaitForSeconds(3.5f);
-		{
-			var _source_03 = GameObject.FindGameObjectsWithTag("Nabe");
-			foreach (GameObject d in _source_03) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("Nabe")) {
+			Destroy(d);
 		}
-		{
-			var _source_04 = GameObject.FindGameObjectsWithTag("NabeCat");
-			foreach (GameObject d in _source_04) {
-				Destroy(d);
-			}
+		foreach (GameObject d in GameObject.FindGameObjectsWithTag("NabeCat")) {
+			Destroy(d);
 		}
 		if (mode1WinCurrent == 49 && firstKing == 0) {
 			KingAppear();

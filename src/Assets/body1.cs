@@ -28,16 +28,16 @@ public class body1 : MonoBehaviour {
 		}
 		
 		public IEnumerator CharaUpdate() {
-			var a = 0;var x = GetComponent<SpriteRenderer>().color;x.a = a;GetComponent<SpriteRenderer>().color = x;
+			var color = GetComponent<SpriteRenderer>().color;color.a = 0;GetComponent<SpriteRenderer>().color = color;
 			var gameMain = mainCamera.GetComponent<gameMain>();
 			charaID1 = gameMain.charaID1;
 			var charaData = mainCamera.GetComponent<charaData>();
 			charaBodyType = charaData.charaBodyType[charaID1];
 			charaBodyScale = charaData.charaBodyScale[charaID1];
 			charaBodyOffset = charaData.charaBodyOffset[charaID1];
-			var y = charaBodyOffset;var z = transform.localPosition;z.y = y;transform.localPosition = z;
-			var sx = charaBodyScale;var by = transform.localScale;by.x = sx;transform.localScale = by;
-			var sy = charaBodyScale;var gm = transform.localScale;gm.y = sy;transform.localScale = gm;
+			var position = transform.localPosition;position.y = charaBodyOffset;transform.localPosition = position;
+			var scale = transform.localScale;scale.x = charaBodyScale;transform.localScale = scale;
+			scale = transform.localScale;scale.y = charaBodyScale;transform.localScale = scale;
 			if(charaBodyType == 0){
 				selfSprite = Resources.LoadAll<Sprite>("Sprites/HiyokoBodies1");
 				GetComponent<SpriteRenderer>().sprite = selfSprite[gameMain.HiyokoFashionU];
@@ -70,7 +70,7 @@ public class body1 : MonoBehaviour {
 				GetComponent<SpriteRenderer>().sprite = selfSprite[(charaBodyType - 1) % 16];
 			}
 			yield return new WaitForSeconds(0.02f);
-			var b = 1;var c = GetComponent<SpriteRenderer>().color;c.a = b;GetComponent<SpriteRenderer>().color = c;
+			color = GetComponent<SpriteRenderer>().color;color.a = 1;GetComponent<SpriteRenderer>().color = color;
 			
 			if(gameMain.modeSelect == 2 && gameMain.gameScene == 4){
 				charaAvailable = charaData.charaAvailable[charaID1];
@@ -85,57 +85,57 @@ public class body1 : MonoBehaviour {
 		
 		public IEnumerator BodySwing(){
 			swingFlag = true;
-			var ay = charaBodyOffset * 0.72f;var ba = transform.localPosition;ba.y = ay;transform.localPosition = ba;
-			var by = charaBodyScale * 0.88f;var bc = transform.localScale;bc.y = by;transform.localScale = bc;
-			var bu = charaBodyScale * 1.08f;var be = transform.localScale;be.x = bu;transform.localScale = be;
+			var position = transform.localPosition;position.y = charaBodyOffset * 0.72f;transform.localPosition = position;
+			var scale = transform.localScale;scale.y = charaBodyScale * 0.88f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 1.08f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var cv = charaBodyOffset * 0.78f;var cx = transform.localPosition;cx.y = cv;transform.localPosition = cx;
-			var dq = charaBodyScale * 0.92f;var df = transform.localScale;df.y = dq;transform.localScale = df;
-			var er = charaBodyScale * 1.04f;var dh = transform.localScale;dh.x = er;transform.localScale = dh;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.78f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 0.92f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 1.04f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var fh = charaBodyOffset * 0.84f;var fj = transform.localPosition;fj.y = fh;transform.localPosition = fj;
-			var gm = charaBodyScale * 0.96f;var fk = transform.localScale;fk.y = gm;transform.localScale = fk;
-			var ij = charaBodyScale * 1.02f;var gn = transform.localScale;gn.x = ij;transform.localScale = gn;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.84f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 0.96f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 1.02f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var ka = charaBodyOffset * 0.9f;var kc = transform.localPosition;kc.y = ka;transform.localPosition = kc;
-			var kz = charaBodyScale * 1;var lb = transform.localScale;lb.y = kz;transform.localScale = lb;
-			var mm = charaBodyScale * 1;var lc = transform.localScale;lc.x = mm;transform.localScale = lc;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.9f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 1;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 1;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var np = charaBodyOffset * 0.96f;var tn = transform.localPosition;tn.y = np;transform.localPosition = tn;
-			var op = charaBodyScale * 1.04f;var un = transform.localScale;un.y = op;transform.localScale = un;
-			var pp = charaBodyScale * 0.98f;var vp = transform.localScale;vp.x = pp;transform.localScale = vp;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.96f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 1.04f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 0.98f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var qq = charaBodyOffset * 0.9f;var wo = transform.localPosition;wo.y = qq;transform.localPosition = wo;
-			var rp = charaBodyScale * 1.08f;var xo = transform.localScale;xo.y = rp;transform.localScale = xo;
-			var sq = charaBodyScale * 0.96f;var yo = transform.localScale;yo.x = sq;transform.localScale = yo;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.9f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 1.08f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 0.96f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var tp = charaBodyOffset * 0.84f;var zo = transform.localPosition;zo.y = tp;transform.localPosition = zo;
-			var up = charaBodyScale * 1.04f;var aap = transform.localScale;aap.y = up;transform.localScale = aap;
-			var vq = charaBodyScale * 0.98f;var bbp = transform.localScale;bbp.x = vq;transform.localScale = bbp;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.84f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 1.04f;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 0.98f;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
-			var wq = charaBodyOffset * 0.78f;var ccp = transform.localPosition;ccp.y = wq;transform.localPosition = ccp;
-			var xq = charaBodyScale * 1;var ddp = transform.localScale;ddp.y = xq;transform.localScale = ddp;
-			var yq = charaBodyScale * 1;var eep = transform.localScale;eep.x = yq;transform.localScale = eep;
+			position = transform.localPosition;position.y = charaBodyOffset * 0.78f;transform.localPosition = position;
+			scale = transform.localScale;scale.y = charaBodyScale * 1;transform.localScale = scale;
+			scale = transform.localScale;scale.x = charaBodyScale * 1;transform.localScale = scale;
 			yield return new WaitForSeconds(0.05f);
 			swingFlag = false;
 		}
 		
 		public IEnumerator HitS(){
-			var a = -0.05f;var x = transform.localRotation;x.z = a;transform.localRotation = x;
+			var rotation = transform.localRotation;rotation.z = -0.05f;transform.localRotation = rotation;
 			yield return new WaitForSeconds(0.2f);
-			var y = 0;var z = transform.localRotation;z.z = y;transform.localRotation = z;
+			rotation = transform.localRotation;rotation.z = 0;transform.localRotation = rotation;
 		}
 		
 		public IEnumerator HitM(){
-			var a = -0.1f;var x = transform.localRotation;x.z = a;transform.localRotation = x;
+			var rotation = transform.localRotation;rotation.z = -0.1f;transform.localRotation = rotation;
 			yield return new WaitForSeconds(0.4f);
-			var y = 0;var z = transform.localRotation;z.z = y;transform.localRotation = z;
+			rotation = transform.localRotation;rotation.z = 0;transform.localRotation = rotation;
 		}
 		
 		public IEnumerator HitL(){
-			var a = -0.15f;var x = transform.localRotation;x.z = a;transform.localRotation = x;
+			var rotation = transform.localRotation;rotation.z = -0.15f;transform.localRotation = rotation;
 			yield return new WaitForSeconds(0.6f);
-			var y = 0;var z = transform.localRotation;z.z = y;transform.localRotation = z;
+			rotation = transform.localRotation;rotation.z = 0;transform.localRotation = rotation;
 		}
 		
 		public void ShowSelect(){
@@ -170,20 +170,20 @@ public class body1 : MonoBehaviour {
 		}
 		
 		public void Visible(){
-			var a = 1;var x = GetComponent<SpriteRenderer>().color;x.a = a;GetComponent<SpriteRenderer>().color = x;
+			var color = GetComponent<SpriteRenderer>().color;color.a = 1;GetComponent<SpriteRenderer>().color = color;
 		}
 		
 		public void Unvisible(){
-			var a = 0;var x = GetComponent<SpriteRenderer>().color;x.a = a;GetComponent<SpriteRenderer>().color = x;
+			var color = GetComponent<SpriteRenderer>().color;color.a = 0;GetComponent<SpriteRenderer>().color = color;
 		}
 		
 		public IEnumerator CharaChange() {
-			var a = 1;var x = GetComponent<SpriteRenderer>().color;x.a = a;GetComponent<SpriteRenderer>().color = x;
-			var y = charaBodyScale * -1;var z = transform.localScale;z.x = y;transform.localScale = z;
+			var color = GetComponent<SpriteRenderer>().color;color.a = 1;GetComponent<SpriteRenderer>().color = color;
+			var scale = transform.localScale;scale.x = charaBodyScale * -1;transform.localScale = scale;
 			yield return new WaitForSeconds(0.1f);
-			var b = 0;var c = GetComponent<SpriteRenderer>().color;c.a = b;GetComponent<SpriteRenderer>().color = c;
-			var dd = charaBodyScale;var ed = transform.localScale;ed.x = dd;transform.localScale = ed;
+			color = GetComponent<SpriteRenderer>().color;color.a = 0;GetComponent<SpriteRenderer>().color = color;
+			scale = transform.localScale;scale.x = charaBodyScale;transform.localScale = scale;
 			yield return new WaitForSeconds(0.02f);
-			var f = 1;var g = GetComponent<SpriteRenderer>().color;g.a = f;GetComponent<SpriteRenderer>().color = g;
+			color = GetComponent<SpriteRenderer>().color;color.a = 1;GetComponent<SpriteRenderer>().color = color;
 		}
 }

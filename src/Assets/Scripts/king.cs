@@ -53,8 +53,7 @@ public class king:MonoBehaviour{
 			
 			float scale3 = width * 1.6f;
 			Vector3 buff_2 = transform.localScale;
-			Vector3 tmp_x3 = buff_2;
-			buff_2 = new Vector3( (float)scale3, tmp_x3.y, tmp_x3.z);
+			buff_2 = new Vector3( scale3, buff_2.y, buff_2.z);
 			transform.localScale = buff_2;
 			scale3 = height * 1.6f;
 			Vector3 buff_3 = transform.localScale;
@@ -65,8 +64,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.7f;
 			Vector3 buff_4 = transform.localScale;
-			Vector3 tmp_x4 = buff_4;
-			buff_4 = new Vector3( (float)scale3, tmp_x4.y, tmp_x4.z);
+			buff_4 = new Vector3( scale3, buff_4.y, buff_4.z);
 			transform.localScale = buff_4;
 			scale3 = height * 1.7f;
 			Vector3 buff_5 = transform.localScale;
@@ -77,8 +75,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_6 = transform.localScale;
-			Vector3 tmp_x5 = buff_6;
-			buff_6 = new Vector3( (float)scale3, tmp_x5.y, tmp_x5.z);
+			buff_6 = new Vector3( scale3, buff_6.y, buff_6.z);
 			transform.localScale = buff_6;
 			scale3 = height * 1.6f;
 			Vector3 buff_7 = transform.localScale;
@@ -89,8 +86,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.5f;
 			Vector3 buff_8 = transform.localScale;
-			Vector3 tmp_x6 = buff_8;
-			buff_8 = new Vector3( (float)scale3, tmp_x6.y, tmp_x6.z);
+			buff_8 = new Vector3( scale3, buff_8.y, buff_8.z);
 			transform.localScale = buff_8;
 			scale3 = height * 1.5f;
 			Vector3 buff_9 = transform.localScale;
@@ -101,8 +97,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_10 = transform.localScale;
-			Vector3 tmp_x7 = buff_10;
-			buff_10 = new Vector3( (float)scale3, tmp_x7.y, tmp_x7.z);
+			buff_10 = new Vector3( scale3, buff_10.y, buff_10.z);
 			transform.localScale = buff_10;
 			scale3 = height * 1.6f;
 			Vector3 buff_11 = transform.localScale;
@@ -113,8 +108,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.7f;
 			Vector3 buff_12 = transform.localScale;
-			Vector3 tmp_x8 = buff_12;
-			buff_12 = new Vector3( (float)scale3, tmp_x8.y, tmp_x8.z);
+			buff_12 = new Vector3( scale3, buff_12.y, buff_12.z);
 			transform.localScale = buff_12;
 			scale3 = height * 1.7f;
 			Vector3 buff_13 = transform.localScale;
@@ -125,8 +119,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_14 = transform.localScale;
-			Vector3 tmp_x9 = buff_14;
-			buff_14 = new Vector3( (float)scale3, tmp_x9.y, tmp_x9.z);
+			buff_14 = new Vector3( scale3, buff_14.y, buff_14.z);
 			transform.localScale = buff_14;
 			scale3 = height * 1.6f;
 			Vector3 buff_15 = transform.localScale;
@@ -137,8 +130,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.5f;
 			Vector3 buff_16 = transform.localScale;
-			Vector3 tmp_x10 = buff_16;
-			buff_16 = new Vector3( (float)scale3, tmp_x10.y, tmp_x10.z);
+			buff_16 = new Vector3( scale3, buff_16.y, buff_16.z);
 			transform.localScale = buff_16;
 			scale3 = height * 1.5f;
 			Vector3 buff_17 = transform.localScale;
@@ -149,8 +141,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_42 = transform.localScale;
-			Vector3 tmp_x23 = buff_42;
-			buff_42 = new Vector3( (float)scale3, tmp_x23.y, tmp_x23.z);
+			buff_42 = new Vector3( scale3, buff_42.y, buff_42.z);
 			transform.localScale = buff_42;
 			scale3 = height * 1.6f;
 			Vector3 buff_43 = transform.localScale;
@@ -161,8 +152,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.7f;
 			Vector3 buff_44 = transform.localScale;
-			Vector3 tmp_x24 = buff_44;
-			buff_44 = new Vector3( (float)scale3, tmp_x24.y, tmp_x24.z);
+			buff_44 = new Vector3( scale3, buff_44.y, buff_44.z);
 			transform.localScale = buff_44;
 			scale3 = height * 1.7f;
 			Vector3 buff_45 = transform.localScale;
@@ -173,8 +163,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_46 = transform.localScale;
-			Vector3 tmp_x25 = buff_46;
-			buff_46 = new Vector3( (float)scale3, tmp_x25.y, tmp_x25.z);
+			buff_46 = new Vector3( scale3, buff_46.y, buff_46.z);
 			transform.localScale = buff_46;
 			scale3 = height * 1.6f;
 			Vector3 buff_47 = transform.localScale;
@@ -185,8 +174,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.5f;
 			Vector3 buff_48 = transform.localScale;
-			Vector3 tmp_x26 = buff_48;
-			buff_48 = new Vector3( (float)scale3, tmp_x26.y, tmp_x26.z);
+			buff_48 = new Vector3( scale3, buff_48.y, buff_48.z);
 			transform.localScale = buff_48;
 			scale3 = height * 1.5f;
 			Vector3 buff_49 = transform.localScale;
@@ -197,8 +185,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_50 = transform.localScale;
-			Vector3 tmp_x27 = buff_50;
-			buff_50 = new Vector3( (float)scale3, tmp_x27.y, tmp_x27.z);
+			buff_50 = new Vector3( scale3, buff_50.y, buff_50.z);
 			transform.localScale = buff_50;
 			scale3 = height * 1.6f;
 			Vector3 buff_51 = transform.localScale;
@@ -209,8 +196,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.7f;
 			Vector3 buff_52 = transform.localScale;
-			Vector3 tmp_x28 = buff_52;
-			buff_52 = new Vector3( (float)scale3, tmp_x28.y, tmp_x28.z);
+			buff_52 = new Vector3( scale3, buff_52.y, buff_52.z);
 			transform.localScale = buff_52;
 			scale3 = height * 1.7f;
 			Vector3 buff_53 = transform.localScale;
@@ -221,8 +207,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.6f;
 			Vector3 buff_54 = transform.localScale;
-			Vector3 tmp_x29 = buff_54;
-			buff_54 = new Vector3( (float)scale3, tmp_x29.y, tmp_x29.z);
+			buff_54 = new Vector3( scale3, buff_54.y, buff_54.z);
 			transform.localScale = buff_54;
 			scale3 = height * 1.6f;
 			Vector3 buff_55 = transform.localScale;
@@ -233,8 +218,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.5f;
 			Vector3 buff_56 = transform.localScale;
-			Vector3 tmp_x30 = buff_56;
-			buff_56 = new Vector3( (float)scale3, tmp_x30.y, tmp_x30.z);
+			buff_56 = new Vector3( scale3, buff_56.y, buff_56.z);
 			transform.localScale = buff_56;
 			scale3 = height * 1.5f;
 			Vector3 buff_57 = transform.localScale;
@@ -245,8 +229,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.4f;
 			Vector3 buff_18 = transform.localScale;
-			Vector3 tmp_x11 = buff_18;
-			buff_18 = new Vector3( (float)scale3, tmp_x11.y, tmp_x11.z);
+			buff_18 = new Vector3( scale3, buff_18.y, buff_18.z);
 			transform.localScale = buff_18;
 			scale3 = height * 1.4f;
 			Vector3 buff_19 = transform.localScale;
@@ -257,8 +240,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.3f;
 			Vector3 buff_20 = transform.localScale;
-			Vector3 tmp_x12 = buff_20;
-			buff_20 = new Vector3( (float)scale3, tmp_x12.y, tmp_x12.z);
+			buff_20 = new Vector3( scale3, buff_20.y, buff_20.z);
 			transform.localScale = buff_20;
 			scale3 = height * 1.3f;
 			Vector3 buff_21 = transform.localScale;
@@ -269,8 +251,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.2f;
 			Vector3 buff_22 = transform.localScale;
-			Vector3 tmp_x13 = buff_22;
-			buff_22 = new Vector3( (float)scale3, tmp_x13.y, tmp_x13.z);
+			buff_22 = new Vector3( scale3, buff_22.y, buff_22.z);
 			transform.localScale = buff_22;
 			scale3 = height * 1.2f;
 			Vector3 buff_23 = transform.localScale;
@@ -281,8 +262,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1.1f;
 			Vector3 buff_24 = transform.localScale;
-			Vector3 tmp_x14 = buff_24;
-			buff_24 = new Vector3( (float)scale3, tmp_x14.y, tmp_x14.z);
+			buff_24 = new Vector3( scale3, buff_24.y, buff_24.z);
 			transform.localScale = buff_24;
 			scale3 = height * 1.1f;
 			Vector3 buff_25 = transform.localScale;
@@ -293,8 +273,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 1f;
 			Vector3 buff_26 = transform.localScale;
-			Vector3 tmp_x15 = buff_26;
-			buff_26 = new Vector3( (float)scale3, tmp_x15.y, tmp_x15.z);
+			buff_26 = new Vector3( scale3, buff_26.y, buff_26.z);
 			transform.localScale = buff_26;
 			scale3 = height * 1f;
 			Vector3 buff_27 = transform.localScale;
@@ -305,8 +284,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.9f;
 			Vector3 buff_28 = transform.localScale;
-			Vector3 tmp_x16 = buff_28;
-			buff_28 = new Vector3( (float)scale3, tmp_x16.y, tmp_x16.z);
+			buff_28 = new Vector3( scale3, buff_28.y, buff_28.z);
 			transform.localScale = buff_28;
 			scale3 = height * 0.9f;
 			Vector3 buff_29 = transform.localScale;
@@ -317,8 +295,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.8f;
 			Vector3 buff_30 = transform.localScale;
-			Vector3 tmp_x17 = buff_30;
-			buff_30 = new Vector3( (float)scale3, tmp_x17.y, tmp_x17.z);
+			buff_30 = new Vector3( scale3, buff_30.y, buff_30.z);
 			transform.localScale = buff_30;
 			scale3 = height * 0.8f;
 			Vector3 buff_31 = transform.localScale;
@@ -329,8 +306,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.7f;
 			Vector3 buff_32 = transform.localScale;
-			Vector3 tmp_x18 = buff_32;
-			buff_32 = new Vector3( (float)scale3, tmp_x18.y, tmp_x18.z);
+			buff_32 = new Vector3( scale3, buff_32.y, buff_32.z);
 			transform.localScale = buff_32;
 			scale3 = height * 0.7f;
 			Vector3 buff_33 = transform.localScale;
@@ -341,8 +317,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.6f;
 			Vector3 buff_34 = transform.localScale;
-			Vector3 tmp_x19 = buff_34;
-			buff_34 = new Vector3( (float)scale3, tmp_x19.y, tmp_x19.z);
+			buff_34 = new Vector3( scale3, buff_34.y, buff_34.z);
 			transform.localScale = buff_34;
 			scale3 = height * 0.6f;
 			Vector3 buff_35 = transform.localScale;
@@ -353,8 +328,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.5f;
 			Vector3 buff_36 = transform.localScale;
-			Vector3 tmp_x20 = buff_36;
-			buff_36 = new Vector3( (float)scale3, tmp_x20.y, tmp_x20.z);
+			buff_36 = new Vector3( scale3, buff_36.y, buff_36.z);
 			transform.localScale = buff_36;
 			scale3 = height * 0.5f;
 			Vector3 buff_37 = transform.localScale;
@@ -365,8 +339,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.4f;
 			Vector3 buff_38 = transform.localScale;
-			Vector3 tmp_x21 = buff_38;
-			buff_38 = new Vector3( (float)scale3, tmp_x21.y, tmp_x21.z);
+			buff_38 = new Vector3( scale3, buff_38.y, buff_38.z);
 			transform.localScale = buff_38;
 			scale3 = height * 0.4f;
 			Vector3 buff_39 = transform.localScale;
@@ -377,8 +350,7 @@ public class king:MonoBehaviour{
 			
 			scale3 = width * 0.3f;
 			Vector3 buff_40 = transform.localScale;
-			Vector3 tmp_x22 = buff_40;
-			buff_40 = new Vector3( (float)scale3, tmp_x22.y, tmp_x22.z);
+			buff_40 = new Vector3( scale3, buff_40.y, buff_40.z);
 			transform.localScale = buff_40;
 			scale3 = height * 0.3f;
 			Vector3 buff_41 = transform.localScale;

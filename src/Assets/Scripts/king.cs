@@ -57,8 +57,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_2;
 			scale3 = height * 1.6f;
 			Vector3 buff_3 = transform.localScale;
-			Vector3 tmp_y3 = buff_3;
-			buff_3 = new Vector3( tmp_y3.x, (float)scale3, tmp_y3.z);
+			buff_3 = new Vector3( buff_3.x, scale3, buff_3.z);
 			transform.localScale = buff_3;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -68,8 +67,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_4;
 			scale3 = height * 1.7f;
 			Vector3 buff_5 = transform.localScale;
-			Vector3 tmp_y4 = buff_5;
-			buff_5 = new Vector3( tmp_y4.x, (float)scale3, tmp_y4.z);
+			buff_5 = new Vector3( buff_5.x, scale3, buff_5.z);
 			transform.localScale = buff_5;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -79,8 +77,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_6;
 			scale3 = height * 1.6f;
 			Vector3 buff_7 = transform.localScale;
-			Vector3 tmp_y5 = buff_7;
-			buff_7 = new Vector3( tmp_y5.x, (float)scale3, tmp_y5.z);
+			buff_7 = new Vector3( buff_7.x, scale3, buff_7.z);
 			transform.localScale = buff_7;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -90,8 +87,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_8;
 			scale3 = height * 1.5f;
 			Vector3 buff_9 = transform.localScale;
-			Vector3 tmp_y6 = buff_9;
-			buff_9 = new Vector3( tmp_y6.x, (float)scale3, tmp_y6.z);
+			buff_9 = new Vector3( buff_9.x, scale3, buff_9.z);
 			transform.localScale = buff_9;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -101,8 +97,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_10;
 			scale3 = height * 1.6f;
 			Vector3 buff_11 = transform.localScale;
-			Vector3 tmp_y7 = buff_11;
-			buff_11 = new Vector3( tmp_y7.x, (float)scale3, tmp_y7.z);
+			buff_11 = new Vector3( buff_11.x, scale3, buff_11.z);
 			transform.localScale = buff_11;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -112,8 +107,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_12;
 			scale3 = height * 1.7f;
 			Vector3 buff_13 = transform.localScale;
-			Vector3 tmp_y8 = buff_13;
-			buff_13 = new Vector3( tmp_y8.x, (float)scale3, tmp_y8.z);
+			buff_13 = new Vector3( buff_13.x, scale3, buff_13.z);
 			transform.localScale = buff_13;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -123,8 +117,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_14;
 			scale3 = height * 1.6f;
 			Vector3 buff_15 = transform.localScale;
-			Vector3 tmp_y9 = buff_15;
-			buff_15 = new Vector3( tmp_y9.x, (float)scale3, tmp_y9.z);
+			buff_15 = new Vector3( buff_15.x, scale3, buff_15.z);
 			transform.localScale = buff_15;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -134,8 +127,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_16;
 			scale3 = height * 1.5f;
 			Vector3 buff_17 = transform.localScale;
-			Vector3 tmp_y10 = buff_17;
-			buff_17 = new Vector3( tmp_y10.x, (float)scale3, tmp_y10.z);
+			buff_17 = new Vector3( buff_17.x, scale3, buff_17.z);
 			transform.localScale = buff_17;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -145,8 +137,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_42;
 			scale3 = height * 1.6f;
 			Vector3 buff_43 = transform.localScale;
-			Vector3 tmp_y23 = buff_43;
-			buff_43 = new Vector3( tmp_y23.x, (float)scale3, tmp_y23.z);
+			buff_43 = new Vector3( buff_43.x, scale3, buff_43.z);
 			transform.localScale = buff_43;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -156,8 +147,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_44;
 			scale3 = height * 1.7f;
 			Vector3 buff_45 = transform.localScale;
-			Vector3 tmp_y24 = buff_45;
-			buff_45 = new Vector3( tmp_y24.x, (float)scale3, tmp_y24.z);
+			buff_45 = new Vector3( buff_45.x, scale3, buff_45.z);
 			transform.localScale = buff_45;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -167,8 +157,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_46;
 			scale3 = height * 1.6f;
 			Vector3 buff_47 = transform.localScale;
-			Vector3 tmp_y25 = buff_47;
-			buff_47 = new Vector3( tmp_y25.x, (float)scale3, tmp_y25.z);
+			buff_47 = new Vector3( buff_47.x, scale3, buff_47.z);
 			transform.localScale = buff_47;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -178,8 +167,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_48;
 			scale3 = height * 1.5f;
 			Vector3 buff_49 = transform.localScale;
-			Vector3 tmp_y26 = buff_49;
-			buff_49 = new Vector3( tmp_y26.x, (float)scale3, tmp_y26.z);
+			buff_49 = new Vector3( buff_49.x, scale3, buff_49.z);
 			transform.localScale = buff_49;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -189,8 +177,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_50;
 			scale3 = height * 1.6f;
 			Vector3 buff_51 = transform.localScale;
-			Vector3 tmp_y27 = buff_51;
-			buff_51 = new Vector3( tmp_y27.x, (float)scale3, tmp_y27.z);
+			buff_51 = new Vector3( buff_51.x, scale3, buff_51.z);
 			transform.localScale = buff_51;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -200,8 +187,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_52;
 			scale3 = height * 1.7f;
 			Vector3 buff_53 = transform.localScale;
-			Vector3 tmp_y28 = buff_53;
-			buff_53 = new Vector3( tmp_y28.x, (float)scale3, tmp_y28.z);
+			buff_53 = new Vector3( buff_53.x, scale3, buff_53.z);
 			transform.localScale = buff_53;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -211,8 +197,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_54;
 			scale3 = height * 1.6f;
 			Vector3 buff_55 = transform.localScale;
-			Vector3 tmp_y29 = buff_55;
-			buff_55 = new Vector3( tmp_y29.x, (float)scale3, tmp_y29.z);
+			buff_55 = new Vector3( buff_55.x, scale3, buff_55.z);
 			transform.localScale = buff_55;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -222,8 +207,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_56;
 			scale3 = height * 1.5f;
 			Vector3 buff_57 = transform.localScale;
-			Vector3 tmp_y30 = buff_57;
-			buff_57 = new Vector3( tmp_y30.x, (float)scale3, tmp_y30.z);
+			buff_57 = new Vector3( buff_57.x, scale3, buff_57.z);
 			transform.localScale = buff_57;
 			yield return new WaitForSeconds( 1f );
 			
@@ -233,8 +217,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_18;
 			scale3 = height * 1.4f;
 			Vector3 buff_19 = transform.localScale;
-			Vector3 tmp_y11 = buff_19;
-			buff_19 = new Vector3( tmp_y11.x, (float)scale3, tmp_y11.z);
+			buff_19 = new Vector3( buff_19.x, scale3, buff_19.z);
 			transform.localScale = buff_19;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -244,8 +227,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_20;
 			scale3 = height * 1.3f;
 			Vector3 buff_21 = transform.localScale;
-			Vector3 tmp_y12 = buff_21;
-			buff_21 = new Vector3( tmp_y12.x, (float)scale3, tmp_y12.z);
+			buff_21 = new Vector3( buff_21.x, scale3, buff_21.z);
 			transform.localScale = buff_21;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -255,8 +237,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_22;
 			scale3 = height * 1.2f;
 			Vector3 buff_23 = transform.localScale;
-			Vector3 tmp_y13 = buff_23;
-			buff_23 = new Vector3( tmp_y13.x, (float)scale3, tmp_y13.z);
+			buff_23 = new Vector3( buff_23.x, scale3, buff_23.z);
 			transform.localScale = buff_23;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -266,8 +247,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_24;
 			scale3 = height * 1.1f;
 			Vector3 buff_25 = transform.localScale;
-			Vector3 tmp_y14 = buff_25;
-			buff_25 = new Vector3( tmp_y14.x, (float)scale3, tmp_y14.z);
+			buff_25 = new Vector3( buff_25.x, scale3, buff_25.z);
 			transform.localScale = buff_25;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -277,8 +257,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_26;
 			scale3 = height * 1f;
 			Vector3 buff_27 = transform.localScale;
-			Vector3 tmp_y15 = buff_27;
-			buff_27 = new Vector3( tmp_y15.x, (float)scale3, tmp_y15.z);
+			buff_27 = new Vector3( buff_27.x, scale3, buff_27.z);
 			transform.localScale = buff_27;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -288,8 +267,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_28;
 			scale3 = height * 0.9f;
 			Vector3 buff_29 = transform.localScale;
-			Vector3 tmp_y16 = buff_29;
-			buff_29 = new Vector3( tmp_y16.x, (float)scale3, tmp_y16.z);
+			buff_29 = new Vector3( buff_29.x, scale3, buff_29.z);
 			transform.localScale = buff_29;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -299,8 +277,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_30;
 			scale3 = height * 0.8f;
 			Vector3 buff_31 = transform.localScale;
-			Vector3 tmp_y17 = buff_31;
-			buff_31 = new Vector3( tmp_y17.x, (float)scale3, tmp_y17.z);
+			buff_31 = new Vector3( buff_31.x, scale3, buff_31.z);
 			transform.localScale = buff_31;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -310,8 +287,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_32;
 			scale3 = height * 0.7f;
 			Vector3 buff_33 = transform.localScale;
-			Vector3 tmp_y18 = buff_33;
-			buff_33 = new Vector3( tmp_y18.x, (float)scale3, tmp_y18.z);
+			buff_33 = new Vector3( buff_33.x, scale3, buff_33.z);
 			transform.localScale = buff_33;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -321,8 +297,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_34;
 			scale3 = height * 0.6f;
 			Vector3 buff_35 = transform.localScale;
-			Vector3 tmp_y19 = buff_35;
-			buff_35 = new Vector3( tmp_y19.x, (float)scale3, tmp_y19.z);
+			buff_35 = new Vector3( buff_35.x, scale3, buff_35.z);
 			transform.localScale = buff_35;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -332,8 +307,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_36;
 			scale3 = height * 0.5f;
 			Vector3 buff_37 = transform.localScale;
-			Vector3 tmp_y20 = buff_37;
-			buff_37 = new Vector3( tmp_y20.x, (float)scale3, tmp_y20.z);
+			buff_37 = new Vector3( buff_37.x, scale3, buff_37.z);
 			transform.localScale = buff_37;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -343,8 +317,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_38;
 			scale3 = height * 0.4f;
 			Vector3 buff_39 = transform.localScale;
-			Vector3 tmp_y21 = buff_39;
-			buff_39 = new Vector3( tmp_y21.x, (float)scale3, tmp_y21.z);
+			buff_39 = new Vector3( buff_39.x, scale3, buff_39.z);
 			transform.localScale = buff_39;
 			yield return new WaitForSeconds( 0.1f );
 			
@@ -354,8 +327,7 @@ public class king:MonoBehaviour{
 			transform.localScale = buff_40;
 			scale3 = height * 0.3f;
 			Vector3 buff_41 = transform.localScale;
-			Vector3 tmp_y22 = buff_41;
-			buff_41 = new Vector3( tmp_y22.x, (float)scale3, tmp_y22.z);
+			buff_41 = new Vector3( buff_41.x, scale3, buff_41.z);
 			transform.localScale = buff_41;
 			
 			effectFlag2 = false;

@@ -33,20 +33,12 @@ public class menuControler : MonoBehaviour
 		this.speedOut = 2200;
 		this.width = this.transform.localScale.x;
 		this.height = this.transform.localScale.y;
-		float num = this.x1;
 		Vector3 localPosition = this.transform.localPosition;
-		float num2;
-		Vector3 vector;
-		float num3;
-		localPosition.x = num3 = (num2 = num);
-		Vector3 vector2;
-		this.transform.localPosition = vector2 = localPosition;
-		num = this.y2;
-		vector = this.transform.localPosition;
-		float num4;
-		vector.y = num4 = num;
-		Vector3 vector3;
-		this.transform.localPosition = vector3 = vector;
+		localPosition.x = this.x1;
+		this.transform.localPosition = localPosition;
+		Vector3 vector = this.transform.localPosition;
+		vector.y = this.y2;
+		this.transform.localPosition = vector;
 	}
 
 	public virtual void Update()
@@ -60,47 +52,32 @@ public class menuControler : MonoBehaviour
 			}
 			if (this.transform.localPosition.y >= this.y1)
 			{
-				float num = this.y1;
 				Vector3 localPosition = this.transform.localPosition;
-				float num2;
-				localPosition.y = num2 = num;
-				Vector3 vector;
-				this.transform.localPosition = vector = localPosition;
+				localPosition.y = this.y1;
+				this.transform.localPosition = localPosition;
 			}
 			else if (this.transform.localPosition.y < this.y1)
 			{
-				float num3 = this.transform.localPosition.y + Time.deltaTime * this.speedIn;
 				Vector3 localPosition2 = this.transform.localPosition;
-				float num4;
-				localPosition2.y = num4 = num3;
-				Vector3 vector2;
-				this.transform.localPosition = vector2 = localPosition2;
+				localPosition2.y = this.transform.localPosition.y + Time.deltaTime * this.speedIn;
+				this.transform.localPosition = localPosition2;
 			}
 		}
 		else if (this.transform.localPosition.y <= this.y2)
 		{
-			int num5 = 0;
 			Vector3 localScale = this.transform.localScale;
-			float num6;
-			localScale.y = num6 = (float)num5;
-			Vector3 vector3;
-			this.transform.localScale = vector3 = localScale;
-			float num7 = this.y2;
+			localScale.y = 0;
+			this.transform.localScale = localScale;
 			Vector3 localPosition3 = this.transform.localPosition;
-			float num8;
-			localPosition3.y = num8 = num7;
-			Vector3 vector4;
-			this.transform.localPosition = vector4 = localPosition3;
+			localPosition3.y = this.y2;
+			this.transform.localPosition = localPosition3;
 			this.swingFlag = false;
 		}
 		else if (this.transform.localPosition.y > this.y2)
 		{
-			float num9 = this.transform.localPosition.y - Time.deltaTime * this.speedOut;
 			Vector3 localPosition4 = this.transform.localPosition;
-			float num10;
-			localPosition4.y = num10 = num9;
-			Vector3 vector5;
-			this.transform.localPosition = vector5 = localPosition4;
+			localPosition4.y = this.transform.localPosition.y - Time.deltaTime * this.speedOut;
+			this.transform.localPosition = localPosition4;
 		}
 	}
 

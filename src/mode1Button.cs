@@ -47,20 +47,14 @@ public class mode1Button : MonoBehaviour
 		{
 			float num3 = num + Time.deltaTime;
 			num = num3;
-			float num4 = num3 / gameMain.txFadeTime;
 			Color color = this.GetComponent<UnityEngine.UI.Text>().color;
-			float num5;
-			color.a = num5 = num4;
-			Color color2;
-			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
+			color.a = num3 / gameMain.txFadeTime;
+			this.GetComponent<UnityEngine.UI.Text>().color = color;
 			yield return new WaitForSeconds(0.01f);
 		}
-		float num6 = 1f;
 		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
-		float num7;
-		color3.a = num7 = num6;
-		Color color4;
-		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		color3.a = 1f;
+		this.GetComponent<UnityEngine.UI.Text>().color = color3;
 		gameMain.modeSelect = 1;
 		gameMain.Opening();
 		this.buttonFlag = false;
@@ -76,20 +70,14 @@ public class mode1Button : MonoBehaviour
 		{
 			float num3 = num + Time.deltaTime;
 			num = num3;
-			float num4 = num3 / num2;
 			Color color = this.GetComponent<UnityEngine.UI.Text>().color;
-			float num5;
-			color.a = num5 = 1f - num4;
-			Color color2;
-			this.GetComponent<UnityEngine.UI.Text>().color = color2 = color;
+			color.a = 1f - num3 / num2;
+			this.GetComponent<UnityEngine.UI.Text>().color = color;
 			yield return new WaitForSeconds(0.01f);
 		}
-		float num6 = 1f;
 		Color color3 = this.GetComponent<UnityEngine.UI.Text>().color;
-		float num7;
-		color3.a = num7 = num6;
-		Color color4;
-		this.GetComponent<UnityEngine.UI.Text>().color = color4 = color3;
+		color3.a = 1f;
+		this.GetComponent<UnityEngine.UI.Text>().color = color3;
 		gameMain.modeSelect = 1;
 		gameMain.SelectContinue();
 		this.buttonFlag = false;
